@@ -1,5 +1,4 @@
 using System;
-using Obveza.Integration;
 
 namespace ALSG_IF 
 {

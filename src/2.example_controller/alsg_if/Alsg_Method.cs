@@ -4,7 +4,6 @@ using ValueFormat;
 using System.Windows.Forms;
 
 using Ini;
-using CrcCheck;
 
 //-----------------------------------------------------------------
 

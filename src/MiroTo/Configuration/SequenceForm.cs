@@ -8,9 +8,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using ALSG_IF;
-using Util;
-using Utilities;
-using ErrorMessageDatabase;
 using Ini;
 
 #endregion

@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ALSG_Control;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ALSG_Control.Tests
+{
+    // each test starts without .td files, with the simulated sampler on COM1, and closes what it opened
+    public abstract class ProgramTest : IDisposable
+    {
+        protected readonly string mDataPath = new DataLocation().getDataStoragePath();
+
+        protected ProgramTest()
+        {
+            Environment.SetEnvironmentVariable("ALSG_SIM_PORT", null);
+            DeleteTdFiles();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast())
+            {
+                form.Dispose();
+            }
+            Environment.SetEnvironmentVariable("ALSG_SIM_PORT", null);
+            DeleteTdFiles();
+        }
+
+        private void DeleteTdFiles()
+        {
+            foreach (string file in Directory.GetFiles(mDataPath, "*.td"))
+            {
+                File.Delete(file);
+            }
+        }
+
+        protected string TdFile(string aName)
+        {
+            return Path.Combine(mDataPath, aName);
+        }
+
+        // the program as Main starts it, shown
+        protected MDIParent StartProgram()
+        {
+            MDIParent lMain = new MDIParent(false, false);
+            lMain.Show();
+            Application.DoEvents();
+            return lMain;
+        }
+
+        protected static T Field<T>(object aOwner, string aName)
+        {
+            FieldInfo lField = aOwner.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return (T)lField.GetValue(aOwner);
+        }
+
+        protected static void Click(object aOwner, string aButton)
+        {
+            Field<Button>(aOwner, aButton).PerformClick();
+            Application.DoEvents();
+        }
+
+        // acts on the next modal window (dialog or message box) once it is open
+        protected static void OnNextModal(Action<Form> aAction)
+        {
+            System.Windows.Forms.Timer lTimer = new System.Windows.Forms.Timer();
+            lTimer.Interval = 50;
+            lTimer.Tick += delegate
+            {
+                foreach (Form lForm in Application.OpenForms.Cast())
+                {
+                    if (lForm.Modal && lForm.Visible)
+                    {
+                        lTimer.Stop();
+                        lTimer.Dispose();
+                        aAction(lForm);
+                        return;
+                    }
+                }
+            };
+            lTimer.Start();
+        }
+
+        // waits, with the messages handled, until the simulated sampler is idle
+        protected static void WaitWhileBusy(ALSG_IF.Alsg aAlsg)
+        {
+            DateTime lEnd = DateTime.Now.AddSeconds(10);
+            while (aAlsg.GetBusy() == ALSG_DEF.AlsgBusy.Yes && DateTime.Now < lEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+
+    internal static class FormCollectionExtensions
+    {
+        public static Form[] Cast(this FormCollection aForms)
+        {
+            Form[] lForms = new Form[aForms.Count];
+            ((System.Collections.ICollection)aForms).CopyTo(lForms, 0);
+            return lForms;
+        }
+    }
+}
