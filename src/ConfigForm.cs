@@ -288,7 +288,7 @@ namespace ALSG_Control
 
         public void UpdateWaitPos()
         {
-            if (clsAlsg.Parameters.nWaitPos < 1)
+            if (clsAlsg.Parameters.nWaitPos <= 1)
             {
                 cmbWaitPosition.SelectedIndex = clsAlsg.Parameters.nWaitPos;
             }

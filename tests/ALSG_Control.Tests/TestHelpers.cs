@@ -86,6 +86,12 @@ namespace ALSG_Control.Tests
             lTimer.Start();
         }
 
+        // the text a message box shows (Mono draws it from the field msgbox_text)
+        protected static string MessageText(Form aBox)
+        {
+            return Field<string>(aBox, "msgbox_text");
+        }
+
         // waits, with the messages handled, until the simulated sampler is idle
         protected static void WaitWhileBusy(ALSG_IF.Alsg aAlsg)
         {
