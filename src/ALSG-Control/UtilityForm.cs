@@ -597,13 +597,6 @@ namespace ALSG_Control
 			UpdateInjNos() ;
 	}
 
-		private void ShowRunForm()
-		{
-			clsRun = new RunForm(clsAlsg, false);
-			clsRun.StartPosition = FormStartPosition.CenterScreen ;
-			clsRun.ShowDialog();
-	
-		}
 		private void butGoHomeLeft_Click(object sender, System.EventArgs e)
 		{
 			if ( ! clsAlsg.CheckConnection() )
@@ -616,13 +609,12 @@ namespace ALSG_Control
 			this.ParentForm.Refresh() ;
 
 
-			hThread = new Thread(new ThreadStart(ShowRunForm));
-			hThread.Start();
-
 			clsAlsg.RunReference( ALSG_DEF.Axis.z, ALSG_DEF.Direction.Up);
 			clsAlsg.RunReference( ALSG_DEF.Axis.y, ALSG_DEF.Direction.In); 
 			clsAlsg.RunReference(  ALSG_DEF.Axis.x, ALSG_DEF.Direction.Left);
 
+			clsRun = new RunForm(clsAlsg, true);
+			clsRun.ShowDialog();
 			clsRun.Close();
 			
 
@@ -639,13 +631,12 @@ namespace ALSG_Control
 			
 			this.ParentForm.Refresh() ;
 
-			hThread = new Thread(new ThreadStart(ShowRunForm));
-			hThread.Start();
-
 			clsAlsg.RunReference( ALSG_DEF.Axis.z, ALSG_DEF.Direction.Up);
 			clsAlsg.RunReference( ALSG_DEF.Axis.y, ALSG_DEF.Direction.In); 
 			clsAlsg.RunReference(  ALSG_DEF.Axis.x, ALSG_DEF.Direction.Right);
 
+			clsRun = new RunForm(clsAlsg, true);
+			clsRun.ShowDialog();
 			clsRun.Close();
 		}
 
