@@ -826,6 +826,7 @@ BOOL alsgSetMetInjectionPoint(int16_t aInjectionNr, int16_t aInjPosition, int16_
 static BOOL run(short nTray, short nVial, short nReps, double factor)
 {
     int strokes;
+    g_strokes = g_injections = 0;
     if (!connected())
         return fail(ERROR_NO_DEVICE_CONNECTED);
     if (!check_tray_vial(nTray, nVial))
@@ -860,6 +861,7 @@ BOOL alsgRunEnhMethod(int16_t nTray, int16_t nVial, BOOL aPrepAhead)
 /* modes: solvent 1-3, sample, ISTD */
 BOOL alsgRunSyringeWash(int16_t nMode, int16_t nTray, int16_t nVial, int16_t nWashes)
 {
+    g_strokes = g_injections = 0;
     if (!connected())
         return fail(ERROR_NO_DEVICE_CONNECTED);
     if (!in_range(nMode, 0, 4))
@@ -871,7 +873,6 @@ BOOL alsgRunSyringeWash(int16_t nMode, int16_t nTray, int16_t nVial, int16_t nWa
     if (!in_range(nWashes, 1, max_washes()))
         return fail(ERROR_WASHES_RANGE);
     g_strokes = nWashes;
-    g_injections = 0;
     start_work(ST_WASH, SECONDS_PER_MOVE * 2 + SECONDS_PER_STROKE * nWashes);
     return ok();
 }
@@ -879,6 +880,7 @@ BOOL alsgRunSyringeWash(int16_t nMode, int16_t nTray, int16_t nVial, int16_t nWa
 /* HPLC model: modes solvent 1 and 2 */
 BOOL alsgRunValveWash(int16_t nMode, int16_t nWashes)
 {
+    g_strokes = g_injections = 0;
     if (!connected())
         return fail(ERROR_NO_DEVICE_CONNECTED);
     if (cfg.mode != 1)
@@ -890,7 +892,6 @@ BOOL alsgRunValveWash(int16_t nMode, int16_t nWashes)
     if (!in_range(nWashes, 1, 99))
         return fail(ERROR_WASHES_RANGE);
     g_strokes = nWashes;
-    g_injections = 0;
     start_work(ST_VALVE_WASH, SECONDS_PER_MOVE * 2 + SECONDS_PER_STROKE * nWashes);
     return ok();
 }

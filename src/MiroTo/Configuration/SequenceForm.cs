@@ -249,7 +249,7 @@ namespace ALSG_Control
         //*************************************************************
         private void UpdateVialColumn(int iRowIndex, int iTray)
         {
-            int iTrayType = clsAlsg.Parameters.nTrayType[iTray];
+            int iTrayType = (iTray < 4) ? clsAlsg.Parameters.nTrayType[iTray] : 0; // 4: the wash station
             int iMaxVial = clsAlsg.MinMaxConstants.GetTrayMaxVials(iTray, iTrayType);
 
             DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)dgvSeqTable[3, iRowIndex];
