@@ -52,14 +52,14 @@ namespace ALSG_Control.Tests
 
             OnNextModal(delegate(Form aDialog)
             {
-                Field<NumericUpDown>(aDialog, "nupUpSpeed").Value = 100;
-                Field<NumericUpDown>(aDialog, "nupDownSpeed").Value = 90;
+                Field<NumericUpDown>(aDialog, "nupSpeed1").Value = 100;
+                Field<NumericUpDown>(aDialog, "nupSpeed2").Value = 90;
                 Click(aDialog, "btnOK");
             });
             Click(lConfig, "btnSyringeSpeed");
             OnNextModal(delegate(Form aDialog)
             {
-                Field<NumericUpDown>(aDialog, "nupUpSpeed").Value = 20;
+                Field<NumericUpDown>(aDialog, "nupSpeed1").Value = 20;
                 Click(aDialog, "btnCancel");
             });
             Click(lConfig, "btnSyringeSpeed");

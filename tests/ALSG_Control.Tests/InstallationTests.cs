@@ -75,7 +75,7 @@ namespace ALSG_Control.Tests
 
             OnNextModal(delegate(Form aDialog)
             {
-                Field<NumericUpDown>(aDialog, "nupXSpeed").Value = 200;
+                Field<NumericUpDown>(aDialog, "nupSpeed1").Value = 200;
                 Click(aDialog, "btnOK");
             });
             Click(lInstall, "btnMotorSpeed");

@@ -55,8 +55,12 @@ namespace ALSG_Control.Tests
 
         protected static T Field<T>(object aOwner, string aName)
         {
-            FieldInfo lField = aOwner.GetType().GetField(aName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return (T)lField.GetValue(aOwner);
+            for (Type lType = aOwner.GetType(); ; lType = lType.BaseType)
+            {
+                FieldInfo lField = lType.GetField(aName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (lField != null)
+                    return (T)lField.GetValue(aOwner);
+            }
         }
 
         protected static void Click(object aOwner, string aButton)
