@@ -48,14 +48,14 @@ namespace ALSG_Control.Tests
         }
 
         [Fact]
-        public void RunAbortEndsTheRun()
+        public void AbortOfTheRunWindowEndsTheRun()
         {
             ALSG_IF.Alsg lAlsg = new ALSG_IF.Alsg();
             lAlsg.ExecuteAllMethodCommands(0);
-
             Assert.True(lAlsg.RunMethod(0, 1, 3));
-            Assert.Equal(ALSG_DEF.AlsgBusy.Yes, lAlsg.GetBusy());
-            lAlsg.RunAbort();
+
+            OnNextModal(delegate(System.Windows.Forms.Form aRun) { Click(aRun, "btnAbort"); });
+            new RunForm(lAlsg, true).ShowDialog();
 
             Assert.Equal(ALSG_DEF.AlsgBusy.No, lAlsg.GetBusy());
             Assert.Equal("Abort", lAlsg.GetErrorText(lAlsg.GetError()));
