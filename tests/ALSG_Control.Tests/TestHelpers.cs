@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ALSG_Control;
 using Xunit;
@@ -94,17 +93,6 @@ namespace ALSG_Control.Tests
         protected static string MessageText(Form aBox)
         {
             return Field<string>(aBox, "msgbox_text");
-        }
-
-        // waits, with the messages handled, until the simulated sampler is idle
-        protected static void WaitWhileBusy(ALSG_IF.Alsg aAlsg)
-        {
-            DateTime lEnd = DateTime.Now.AddSeconds(10);
-            while (aAlsg.GetBusy() == ALSG_DEF.AlsgBusy.Yes && DateTime.Now < lEnd)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
     }
 

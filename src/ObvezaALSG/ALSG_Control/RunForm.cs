@@ -51,7 +51,6 @@ namespace ALSG_Control
                 lblStatus.Text = "Sampler ready";
                 if (mCloseWhenReady)
                 {
-                    tmrBusy.Stop();
                     Close();
                 }
             }
