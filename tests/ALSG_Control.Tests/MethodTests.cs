@@ -31,6 +31,11 @@ namespace ALSG_Control.Tests
             Click(lMain, "btnExit");
 
             MDIParent lNext = StartProgram();
+            Click(lNext, "btnUtilities");
+            Field<NumericUpDown>(lNext.Utility, "nupMethod").Value = 3;
+            Click(lNext.Utility, "btnCounterReset");
+            Click(lNext.Utility, "btnRun");
+            Assert.Equal("6", Field<TextBox>(lNext.Utility, "txtPlungerStrokes").Text);
             MethodForm lShown = OpenMethod(lNext);
             Assert.Equal(1.5m, Field<NumericUpDown>(lShown, "nupSISampleVol").Value);
             Assert.Equal(2.5m, Field<NumericUpDown>(lShown, "nupPostInjDelay").Value);

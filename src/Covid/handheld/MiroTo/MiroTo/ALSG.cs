@@ -114,7 +114,7 @@ namespace ALSG_IF
             MethodIni = new Ini.IniFile("Method.td");
             if (MethodIni.CheckSection("Method", "INJ_MODE[" + iMethod.ToString() + "]") == true)
             {
-                ReadMethodFile(iMethod);
+                ReadMethodFile();
             }
             else
             {
