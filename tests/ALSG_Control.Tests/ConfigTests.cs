@@ -110,7 +110,7 @@ namespace ALSG_Control.Tests
         [Fact]
         public void ModelOutOfRangeInParameterTdIsReportedAndShownAsGc()
         {
-            File.WriteAllText(TdFile("Parameter.td"), "[Sonstiges]\nCOMNR=1\n[Configuration]\nMODE=2\nNIP=1\nTS[0]=1\nSYR_VOL=2\n");
+            File.WriteAllText(TdFile("Parameter.td"), "[Sonstiges]\nCOMNR=1\nX_AXIS_MAX=250\n[Configuration]\nMODE=2\nNIP=1\nTS[0]=1\nSYR_VOL=2\n[Installation]\nTRAY_x[3]=420\n");
             string lMessage = null;
             OnNextModal(delegate(Form aBox)
             {
@@ -123,6 +123,7 @@ namespace ALSG_Control.Tests
 
             Assert.Contains("Error 10 ALSG-Mode Out of Range", lMessage);
             Assert.Equal(0, Field<ComboBox>(lConfig, "cmbModel").SelectedIndex);
+            Assert.Equal(250.0, lMain.clsAlsg.Parameters.dTrayAdjX[3]);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace ALSG_IF
             {
                 if (Parameters.dInjPointAdjX[i] > Parameters.dxAxisMax) Parameters.dInjPointAdjX[i] = Parameters.dxAxisMax;
             }
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < 4; i++)
             {
                 if (Parameters.dTrayAdjX[i] > Parameters.dxAxisMax) Parameters.dTrayAdjX[i] = Parameters.dxAxisMax;
             }
