@@ -1,6 +1,7 @@
 using System.IO;
 using System.Windows.Forms;
 using ALSG_Control;
+using ALSG_DEF;
 using Xunit;
 
 namespace ALSG_Control.Tests
@@ -47,6 +48,20 @@ namespace ALSG_Control.Tests
             Assert.Equal("3", lTable[3, 1].Value);
             Click(lNext.SequenceForm, "btnClear");
             Assert.Equal(" ", lTable[1, 0].Value);
+        }
+
+        [Fact]
+        public void SavedVialBeyondItsTraysSizeShowsTheTraysLastVial()
+        {
+            MDIParent lMain = StartProgram();
+            SetRow(OpenSequence(lMain), 0, "1", "Tray 1", "51");
+            Click(lMain, "btnConfiguration");
+            Field<ComboBox>(lMain.ConfigForm, "cmbTray0").SelectedIndex = (int)TrayType.Type2;
+            Click(lMain, "btnExit");
+
+            MDIParent lNext = StartProgram();
+
+            Assert.Equal("32", Table(OpenSequence(lNext))[3, 0].Value);
         }
 
         [Fact]

@@ -285,7 +285,7 @@ namespace ALSG_Control
                 if (cellTray.Items.Count > 1)
                     cellTray.Value = cellTray.Items[sSeqTable[i].iTray + 1].ToString();
                 if (cellVial.Items.Count > 1)
-                    cellVial.Value = cellVial.Items[sSeqTable[i].iVial].ToString();
+                    cellVial.Value = cellVial.Items[Math.Min(sSeqTable[i].iVial, cellVial.Items.Count - 1)].ToString();
 
             }
         }
