@@ -412,6 +412,7 @@ namespace ALSG_Control
             if ((clsAlsg.Parameters.dSyrPosY < 0) || (clsAlsg.Parameters.dSyrPosZ < 0))
             {
                 System.Windows.Forms.MessageBox.Show("Syringe Exchange Position Out of Range. Go to Installation window and calibrate devices.");
+                return;
             }
             else
             {

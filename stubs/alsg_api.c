@@ -175,7 +175,7 @@ static double syringe_ul(void)
 
 static int tray_max_vials(int type)
 {
-    static const int VIALS[8] = { 0, 105, 32, 56, 105, 32, 96, 384 }; /* Alsg_Def.GetTrayMaxVials */
+    static const int VIALS[8] = { 0, 105, 32, 200, 105, 32, 96, 384 }; /* Alsg_Def.GetTrayMaxVials */
     return VIALS[type];
 }
 

@@ -138,7 +138,7 @@ namespace ALSG_Control
 						nMaxVial = 32 ;
 						break ;
 					case TrayType.Type3:
-						nMaxVial = 56 ;
+						nMaxVial = 200 ;
 						break ;
 					case TrayType.TypeWellPlate96:
 						nMaxVial = 96 ;
@@ -655,6 +655,7 @@ namespace ALSG_Control
 			if ( clsAlsg.Parameters.dSyrPosY < 0 || clsAlsg.Parameters.dSyrPosZ < 0)
 			{
 				MessageBox.Show("Syringe Exchange Position Out of Range. Go to Installation window and calibrate devices.");
+				return ;
 			}
 			else
 			{

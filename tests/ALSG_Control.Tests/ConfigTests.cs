@@ -72,10 +72,19 @@ namespace ALSG_Control.Tests
         [Fact]
         public void SyringeExchangeSetsThePlungerNullPositionTheSamplerFinds()
         {
+            File.WriteAllText(TdFile("Parameter.td"), "[Sonstiges]\nCOMNR=1\n[Configuration]\nPLUNGER_NULLPOS=1.5\n");
+            OnNextModal(delegate(Form aBox) { aBox.Close(); }); // "Sampler positions are not calibrated"
             MDIParent lMain = StartProgram();
+            ConfigForm lConfig = OpenConfiguration(lMain);
+            OnNextModal(delegate(Form aBox) { aBox.Close(); }); // "Syringe Exchange Position Out of Range", here and on Utilities
+            Click(lConfig, "btnExchangeSyringe");
+            OnNextModal(delegate(Form aBox) { aBox.Close(); });
+            Click(lMain, "btnUtilities");
+            Click(lMain.Utility, "butSyringeExchange");
+            Assert.Equal(1.5, lMain.clsAlsg.Parameters.dPlungerNullPos);
             Click(lMain, "btnInstallation");
             Click(lMain.InstallForm, "btnSyringeExchange");
-            ConfigForm lConfig = OpenConfiguration(lMain);
+            OpenConfiguration(lMain);
 
             OnNextModal(delegate(Form aDialog)
             {

@@ -62,6 +62,9 @@ namespace ALSG_Control.Tests
             MDIParent lNext = StartProgram();
 
             Assert.Equal("32", Table(OpenSequence(lNext))[3, 0].Value);
+            Click(lNext, "btnConfiguration");
+            Field<ComboBox>(lNext.ConfigForm, "cmbTray0").SelectedIndex = (int)TrayType.Type3;
+            Assert.Equal(201, ((DataGridViewComboBoxCell)Table(OpenSequence(lNext))[3, 0]).Items.Count); // the 200-vial tray
         }
 
         [Fact]

@@ -42,6 +42,21 @@ namespace ALSG_Control.Tests
         }
 
         [Fact]
+        public void RunOnTheLastVialOfA200VialTray()
+        {
+            MDIParent lMain = StartProgram();
+            Click(lMain, "btnConfiguration");
+            Field<ComboBox>(lMain.ConfigForm, "cmbTray0").SelectedIndex = (int)TrayType.Type3;
+            UtilityForm lUtility = OpenUtilities(lMain);
+            Field<NumericUpDown>(lUtility, "nupVial").Value = 200;
+            Click(lUtility, "btnCounterReset");
+
+            Click(lUtility, "btnRun");
+
+            Assert.Equal("1", Counter(lUtility, "txtInjs1"));
+        }
+
+        [Fact]
         public void WashButtonsFollowTheActiveWashStationAndRun()
         {
             MDIParent lMain = StartProgram();

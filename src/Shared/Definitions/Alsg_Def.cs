@@ -405,7 +405,7 @@ namespace ALSG_DEF
                         nMax = 32;
                         break;
                     case TrayType.Type3:
-                        nMax = 56;
+                        nMax = 200;
                         break;
                     case TrayType.TypeWellPlate96:
                         nMax = 96;
