@@ -49,7 +49,6 @@ namespace ALSG_Control.Tests
             Field<ComboBox>(lMain.ConfigForm, "cmbTray0").SelectedIndex = (int)TrayType.Type3;
             UtilityForm lUtility = OpenUtilities(lMain);
             Field<NumericUpDown>(lUtility, "nupVial").Value = 200;
-            Click(lUtility, "btnCounterReset");
 
             Click(lUtility, "btnRun");
 
