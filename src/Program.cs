@@ -16,24 +16,24 @@ namespace ALSG_Control
         [STAThread]
         static void Main(string[] args)
         {
-            Boolean multiThreaded = false;
-            Boolean hplcApp = false;
+            Boolean microStepTest = false;
+            Boolean hysteresisTest = false;
 
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i].IndexOf("/mt") != -1)
                 {
-                    multiThreaded = true;
+                    microStepTest = true;
                 }
                 if (args[i].IndexOf("/ht") != -1)
                 {
-                    hplcApp = true;
+                    hysteresisTest = true;
                 }
             }
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MDIParent(multiThreaded, hplcApp));
+            Application.Run(new MDIParent(microStepTest, hysteresisTest));
             
         }
 
