@@ -209,142 +209,142 @@ namespace ALSG_IF
 		public void WriteMethodFile(int iMethod)
 		{
 			int		nPrecisionVol	= 3;
-			string swtich = ValueFormat.Display.Text(iMethod, 0);
+			string szMethod = ValueFormat.Display.Text(iMethod, 0);
 
 			//INJ_MODE[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_MODE["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjMode, 0));
+			MethodIni.IniWriteValue("Method", "INJ_MODE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjMode, 0));
 
 			//INJ_TECHNIQUE[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_TECHNIQUE["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjTech, 0));
+			MethodIni.IniWriteValue("Method", "INJ_TECHNIQUE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjTech, 0));
 
 			//INJ_POINT[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_POINT["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjPoint, 0));
+			MethodIni.IniWriteValue("Method", "INJ_POINT["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjPoint, 0));
 
 			//SI_SV[nMethod]
-			MethodIni.IniWriteValue("Method", "SI_SV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SI_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol, nPrecisionVol));
 
 			//SI_FS[nMethod]
-			MethodIni.IniWriteValue("Method", "SI_FS["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps, 0));
+			MethodIni.IniWriteValue("Method", "SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps, 0));
 
 			//SI_AGV[nMethod]
-			MethodIni.IniWriteValue("Method", "SI_AGV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SI_AGV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol, nPrecisionVol));
 
 			//SA_SOLV_NO[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_SOLV_NO["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent, 0));
+			MethodIni.IniWriteValue("Method", "SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent, 0));
 
 			//SA_SOLV_VOL[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_SOLV_VOL["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SA_SOLV_VOL["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol, nPrecisionVol));
 
 			//SA_AGV_PRE[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_AGV_PRE["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPre, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SA_AGV_PRE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPre, nPrecisionVol));
 
 			//SA_SV[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_SV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASampleVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SA_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASampleVol, nPrecisionVol));
 
 			//SA_AGV_POST[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_AGV_POST["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPost, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "SA_AGV_POST["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPost, nPrecisionVol));
 
 			//IS_AGV_PRE[nMethod]
-			MethodIni.IniWriteValue("Method", "IS_AGV_PRE["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVolPre, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "IS_AGV_PRE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVolPre, nPrecisionVol));
 
 			//IS_IS_VOL[nMethod]
-			MethodIni.IniWriteValue("Method", "IS_IS_VOL["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISTDVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "IS_IS_VOL["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISTDVol, nPrecisionVol));
 
 			//IS_AGV_POST[nMethod]
-			MethodIni.IniWriteValue("Method", "IS_AGV_POST["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVolPost, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "IS_AGV_POST["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVolPost, nPrecisionVol));
 
 			//IS_SV[nMethod]
-			MethodIni.IniWriteValue("Method", "IS_SV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISSampleVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "IS_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISSampleVol, nPrecisionVol));
 
 			//IS_AGV[nMethod]
-			MethodIni.IniWriteValue("Method", "IS_AGV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVol, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "IS_AGV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dISAirGapVol, nPrecisionVol));
 
 			//HPLC_SI_SV[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SI_SV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SI_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol_HPLC, nPrecisionVol));
 
 			//HPLC_SI_FS[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SI_FS["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps_HPLC, nPrecisionVol));
 
 			//HPLC_SI_AGV[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SI_AGV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SI_AGV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol_HPLC, nPrecisionVol));
 
 			//HPLC_SA_SOLV_NO[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent_HPLC, 0));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent_HPLC, 0));
 
 			//HPLC_SA_SOLV_VOL[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol_HPLC, nPrecisionVol));
 
 			//HPLC_SA_AGV_PRE[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_AGV_PRE["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPre_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_AGV_PRE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPre_HPLC, nPrecisionVol));
 
 			//HPLC_SA_SV[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_SV["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASampleVol_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASampleVol_HPLC, nPrecisionVol));
 
 			//HPLC_SA_AGV_POST[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_AGV_POST["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPost_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_AGV_POST["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPost_HPLC, nPrecisionVol));
 
 			//PRE_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV1["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv1, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv1, 0));
 
 			//PRE_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV2["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv2, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv2, 0));
 
 			//PRE_SOLV3[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV3["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv3, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv3, 0));
 
 			//PRE_SAMPLE[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SAMPLE["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSample, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SAMPLE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSample, 0));
 
 			//POST_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV1["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv1, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv1, 0));
 
 			//POST_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV2["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv2, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv2, 0));
 
 			//POST_SOLV3[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV3["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv3, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv3, 0));
 
 			//VOL_SAMPLE[nMethod]
-			MethodIni.IniWriteValue("Method", "VOL_SAMPLE["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dVolumeSample, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "VOL_SAMPLE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dVolumeSample, nPrecisionVol));
 
 			//VALVE_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "VALVE_SOLV1["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv1, 0));
+			MethodIni.IniWriteValue("Method", "VALVE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv1, 0));
 
 			//VALVE_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "VALVE_SOLV2["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv2, 0));
+			MethodIni.IniWriteValue("Method", "VALVE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv2, 0));
 
 			//FSOLVENT_SPEED[nMethod]
-			MethodIni.IniWriteValue("Method", "FSOLVENT_SPEED["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dFillSolvSpeed, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "FSOLVENT_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dFillSolvSpeed, nPrecisionVol));
 
 			//ESOLVENT_SPEED[nMethod]
-			MethodIni.IniWriteValue("Method", "ESOLVENT_SPEED["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dEjectSolvSpeed, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "ESOLVENT_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dEjectSolvSpeed, nPrecisionVol));
 
 			//FSAMPLE_SPEED[nMethod]
-			MethodIni.IniWriteValue("Method", "FSAMPLE_SPEED["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dFillSampleSpeed, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "FSAMPLE_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dFillSampleSpeed, nPrecisionVol));
 
 			//ESAMPLE_SPEED[nMethod]
-			MethodIni.IniWriteValue("Method", "ESAMPLE_SPEED["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dEjectSampleSpeed, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "ESAMPLE_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dEjectSampleSpeed, nPrecisionVol));
 
 			//INJ_SPEED[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_SPEED["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dInjectionSpeed, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "INJ_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dInjectionSpeed, nPrecisionVol));
 
 			//SYR_INSERTION[nMethod]
-			MethodIni.IniWriteValue("Method", "SYR_INSERTION["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrInsertSpeed, 0));
+			MethodIni.IniWriteValue("Method", "SYR_INSERTION["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrInsertSpeed, 0));
 
 			//SYR_RETRACTION[nMethod]
-			MethodIni.IniWriteValue("Method", "SYR_RETRACTION["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrRetractionSpeed, 0));
+			MethodIni.IniWriteValue("Method", "SYR_RETRACTION["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrRetractionSpeed, 0));
 
 			//PRE_INJ_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_INJ_DELAY["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPreInjDelay, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "PRE_INJ_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPreInjDelay, nPrecisionVol));
 
 			//POST_INJ_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_INJ_DELAY["+swtich+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPostInjDelay, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "POST_INJ_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPostInjDelay, nPrecisionVol));
 
 			//VISCOSITY_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "VISCOSITY_DELAY["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nViscosityDelay, 0));
+			MethodIni.IniWriteValue("Method", "VISCOSITY_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nViscosityDelay, 0));
 
 			//SOLVENT_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "SOLVENT_DELAY["+swtich+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSolventDelay, 0));
+			MethodIni.IniWriteValue("Method", "SOLVENT_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSolventDelay, 0));
 
 			MethodIni.IniWriteValue("Method", "", "");
 		}

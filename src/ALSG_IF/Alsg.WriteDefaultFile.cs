@@ -146,61 +146,61 @@ namespace ALSG_IF
 			DefaultIni.IniWriteValue("Method-MinMax", "", "");
 			
 			// Method section
-			string channelNo = ValueFormat.Display.Text(iMethod, 0);
+			string szMethod = ValueFormat.Display.Text(iMethod, 0);
 			
 			//[Method]
 			// Injection par
-			DefaultIni.IniWriteValue("Method", "INJ_MODE[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjMode, 0));
-			DefaultIni.IniWriteValue("Method", "INJ_TECHNIQUE[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjTech, 0));
-			DefaultIni.IniWriteValue("Method", "INJ_POINT[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjPoint, 0));
-			DefaultIni.IniWriteValue("Method", "SI_SV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SI_FS[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps, 0));
-			DefaultIni.IniWriteValue("Method", "SI_AGV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SA_SOLV_NO[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent, 0));
-			DefaultIni.IniWriteValue("Method", "SA_SOLV_VOL[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SA_AGV_PRE[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SA_SV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SA_AGV_POST[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPost, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "IS_AGV_PRE[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVolPre, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "IS_IS_VOL[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dISTDVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "IS_AGV_POST[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVolPost, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "IS_SV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dISSampleVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "IS_AGV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SI_SV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SI_FS[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps_HPLC, 0));
-			DefaultIni.IniWriteValue("Method", "HPLC_SI_AGV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent_HPLC, 0));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_PRE[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_SV[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_POST[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPost_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "INJ_MODE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjMode, 0));
+			DefaultIni.IniWriteValue("Method", "INJ_TECHNIQUE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjTech, 0));
+			DefaultIni.IniWriteValue("Method", "INJ_POINT[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjPoint, 0));
+			DefaultIni.IniWriteValue("Method", "SI_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SI_FS[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps, 0));
+			DefaultIni.IniWriteValue("Method", "SI_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent, 0));
+			DefaultIni.IniWriteValue("Method", "SA_SOLV_VOL[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SA_AGV_PRE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SA_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SA_AGV_POST[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPost, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "IS_AGV_PRE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVolPre, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "IS_IS_VOL[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISTDVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "IS_AGV_POST[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVolPost, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "IS_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISSampleVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "IS_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVol, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SI_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SI_FS[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps_HPLC, 0));
+			DefaultIni.IniWriteValue("Method", "HPLC_SI_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent_HPLC, 0));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_PRE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol_HPLC, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_POST[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPost_HPLC, DefaultNumberOfDecimals));
 			
 			// Single injection volume par
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV1[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV2[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv2, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV3[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv3, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SAMPLE[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSample, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV1[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV2[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv2, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV3[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv3, 0));
-			DefaultIni.IniWriteValue("Method", "VOL_SAMPLE[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dVolumeSample, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "VALVE_SOLV1[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "VALVE_SOLV2[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV3[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv3, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SAMPLE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSample, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV3[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv3, 0));
+			DefaultIni.IniWriteValue("Method", "VOL_SAMPLE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dVolumeSample, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "VALVE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "VALVE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv2, 0));
 			
 			// Speed
-			DefaultIni.IniWriteValue("Method", "FSOLVENT_SPEED[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSolvSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "ESOLVENT_SPEED[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dEjectSolvSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "FSAMPLE_SPEED[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSampleSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "ESAMPLE_SPEED[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dEjectSampleSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "INJ_SPEED[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dInjectionSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SYR_INSERTION[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrInsertSpeed, 0));
-			DefaultIni.IniWriteValue("Method", "SYR_RETRACTION[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrRetractionSpeed, 0));
+			DefaultIni.IniWriteValue("Method", "FSOLVENT_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSolvSpeed, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "ESOLVENT_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dEjectSolvSpeed, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "FSAMPLE_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSampleSpeed, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "ESAMPLE_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dEjectSampleSpeed, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "INJ_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dInjectionSpeed, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "SYR_INSERTION[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrInsertSpeed, 0));
+			DefaultIni.IniWriteValue("Method", "SYR_RETRACTION[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrRetractionSpeed, 0));
 			
 			// Delay
-			DefaultIni.IniWriteValue("Method", "PRE_INJ_DELAY[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dPreInjDelay, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "POST_INJ_DELAY[" + channelNo + "]", ValueFormat.Display.Text(DefMethodParameter.dPostInjDelay, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "VISCOSITY_DELAY[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nViscosityDelay, 0));
-			DefaultIni.IniWriteValue("Method", "SOLVENT_DELAY[" + channelNo + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSolventDelay, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_INJ_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dPreInjDelay, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "POST_INJ_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dPostInjDelay, DefaultNumberOfDecimals));
+			DefaultIni.IniWriteValue("Method", "VISCOSITY_DELAY[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nViscosityDelay, 0));
+			DefaultIni.IniWriteValue("Method", "SOLVENT_DELAY[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSolventDelay, 0));
 			
 			DefaultIni.IniWriteValue("Method", "", "");
 			
