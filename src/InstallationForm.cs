@@ -1433,7 +1433,7 @@ namespace ALSG_Control
             double lX = 0.0;
             double lY = 0.0;
             double lZ = 0.0;
-            short lPosition = this.GetWashStationISDTEnum(mActiveWashStation);
+            short lPosition = this.GetWashStationISTDEnum(mActiveWashStation);
             bool lResult = clsAlsg.TeachCalibrate(this.Handle, lPosition, true, ref lX, ref lY, ref lZ);
             if (lResult)
             {
@@ -1505,7 +1505,7 @@ namespace ALSG_Control
             }
             return lPosition;
         }
-        private short GetWashStationISDTEnum(int aWashStation)
+        private short GetWashStationISTDEnum(int aWashStation)
         {
             short lPosition = (short)ALSG_DEF.Position.WSPIS1_IntStdWaste;
             switch (aWashStation)

@@ -195,7 +195,7 @@ namespace ALSG_Control
                     SequenceForm.Hide();
                     break;
 
-                case ScreenPos.Utilitiy:
+                case ScreenPos.Utility:
                     Utility.Hide();
                     break;
 
@@ -248,7 +248,7 @@ namespace ALSG_Control
         {
             pictureBox2.Hide();
             ClearCurrentScreen();
-            nCurScreen = (int)ScreenPos.Utilitiy;
+            nCurScreen = (int)ScreenPos.Utility;
             if (!clsAlsg.ExecuteAllInstallCommands())
             {
                 clsError.UpdateErrorMsg(clsAlsg.GetErrorText(clsAlsg.GetError()));

@@ -4,7 +4,7 @@ namespace ALSG_Control
     public enum ScreenPos
     {
         Sequence = 1,
-        Utilitiy,
+        Utility,
         Method,
         Configuration,
         Installation,

@@ -169,7 +169,7 @@ namespace ALSG_API
             return alsgConnect(nComPort);
       }
 //-----------------------
-      public Int16 GetDevciePortNo()
+      public Int16 GetDevicePortNo()
 //-----------------------
 {
             return alsgGetDevicePortNo();

@@ -136,7 +136,7 @@ namespace ALSG_IF
 				if (System.Windows.Forms.MessageBox.Show("Wash Station Washes are out of range. Do you want to set to default values?", "Info", System.Windows.Forms.MessageBoxButtons.YesNo,
 					System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
 				{
-					DefaultWashStaionParams(iMethod, nWashStation);
+					DefaultWashStationParams(iMethod, nWashStation);
 				}
 				else
 				{
@@ -386,7 +386,7 @@ namespace ALSG_IF
 
         public Int16 GetDevicePortNo()
         {
-            return clsAlsgApi.GetDevciePortNo();
+            return clsAlsgApi.GetDevicePortNo();
         }
 
 

@@ -190,7 +190,7 @@ namespace ALSG_IF
             MethodParameters[iMethod].dInjectionSpeed = DefMethodParameter.dInjectionSpeed;
         }
 
-        public void DefaultWashStaionParams(int iMethod, ALSG_DEF.WashStationType nWashStation)
+        public void DefaultWashStationParams(int iMethod, ALSG_DEF.WashStationType nWashStation)
         {
             switch ((ALSG_DEF.WashStationType)nWashStation)
             {
