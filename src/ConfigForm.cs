@@ -8,7 +8,7 @@ namespace ALSG_Control
     {
         public ALSG_IF.Alsg clsAlsg = null;
         public SetSyringeSpeed clSyrSpeedFrm;
-        short mMaxInjPorts = 1; // zero based
+        short mMaxInjPoints = 1; // zero based
         short mActiveModel = 0; // zero based
         short mActiveStartSignal = (short)1; // ExternalReady = 0, Remote = 1
         short mActiveReadyContact = (short)1; // NormallyOpen = 0, NormallyClosed = 1
@@ -394,7 +394,7 @@ namespace ALSG_Control
             UpdateDataStorage();
         }
 
-        private void btnMotorSpeed_Click(object sender, System.EventArgs e)
+        private void btnSyringeSpeed_Click(object sender, System.EventArgs e)
         {
             clSyrSpeedFrm.ShowDialog();
             UpdateSyringeSpeed();
@@ -478,15 +478,15 @@ namespace ALSG_Control
         private void cmbMaxInjPoints_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox box = (ComboBox)sender;
-            mMaxInjPorts = (short)box.SelectedIndex;
-            if (!clsAlsg.SetConfigInjPoints((short)(mMaxInjPorts + 1)))
+            mMaxInjPoints = (short)box.SelectedIndex;
+            if (!clsAlsg.SetConfigInjPoints((short)(mMaxInjPoints + 1)))
             {
                 System.Windows.Forms.MessageBox.Show("Error Calling SetConfigInjPoints()");
                 return;
             }
             else
             {
-                clsAlsg.Parameters.nMaxInjPoints = (short)(mMaxInjPorts + 1);
+                clsAlsg.Parameters.nMaxInjPoints = (short)(mMaxInjPoints + 1);
             }
         }
 
@@ -665,15 +665,15 @@ namespace ALSG_Control
         private void cmbBuzzer_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboBox box = (ComboBox)sender;
-            mActiveSyringeVolume = (short)box.SelectedIndex;
-            if (!clsAlsg.SetConfigStartCycleBuzzer(mActiveSyringeVolume))
+            mActiveBuzzer = (short)box.SelectedIndex;
+            if (!clsAlsg.SetConfigStartCycleBuzzer(mActiveBuzzer))
             {
                 System.Windows.Forms.MessageBox.Show("Error in calling SetConfigStartCycleBuzzer()");
                 return;
             }
             else
             {
-                clsAlsg.Parameters.nCycleStartBuzzer = mActiveSyringeVolume;
+                clsAlsg.Parameters.nCycleStartBuzzer = mActiveBuzzer;
             }
         }
         private void cmbActiveWashStation_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -823,7 +823,7 @@ namespace ALSG_Control
             this.btnSyringeSpeed.Text = "Change Speed";
             this.btnSyringeSpeed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnSyringeSpeed.UseVisualStyleBackColor = false;
-            this.btnSyringeSpeed.Click += new System.EventHandler(this.btnMotorSpeed_Click);
+            this.btnSyringeSpeed.Click += new System.EventHandler(this.btnSyringeSpeed_Click);
             // 
             // txtUpSpeed
             // 
