@@ -10,8 +10,8 @@ namespace ALSG_Control
         #region Fields
             
         private Label label1;
-        private TextBox txtUpSyringeSpeed;
-        private TextBox txtDownSyringeSpeed;
+        private TextBox txtMotorXSpeed;
+        private TextBox txtMotorYSpeed;
         private Label label4;
         private TextBox txtIP_X;
         private TextBox txtIP_Y;
@@ -27,8 +27,8 @@ namespace ALSG_Control
         private Label label6;
         private TextBox txtSampleDepth;
         private Label label7;
-        private TextBox txtWasteStationDepthX;
-        private TextBox txtWasteStationDepthY;
+        private TextBox txtWashStationX;
+        private TextBox txtWashStationY;
         private Label label9;
         private Label label10;
         private Label lblIntStandard;
@@ -136,8 +136,8 @@ namespace ALSG_Control
 
         private void InitializeComponent() {
             this.label1 = new System.Windows.Forms.Label();
-            this.txtUpSyringeSpeed = new System.Windows.Forms.TextBox();
-            this.txtDownSyringeSpeed = new System.Windows.Forms.TextBox();
+            this.txtMotorXSpeed = new System.Windows.Forms.TextBox();
+            this.txtMotorYSpeed = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtIP_X = new System.Windows.Forms.TextBox();
             this.txtIP_Y = new System.Windows.Forms.TextBox();
@@ -148,8 +148,8 @@ namespace ALSG_Control
             this.label6 = new System.Windows.Forms.Label();
             this.txtSampleDepth = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.txtWasteStationDepthX = new System.Windows.Forms.TextBox();
-            this.txtWasteStationDepthY = new System.Windows.Forms.TextBox();
+            this.txtWashStationX = new System.Windows.Forms.TextBox();
+            this.txtWashStationY = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.lblIntStandard = new System.Windows.Forms.Label();
@@ -219,31 +219,31 @@ namespace ALSG_Control
             this.label1.Text = "INSTALLATION";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // txtUpSyringeSpeed
+            // txtMotorXSpeed
             // 
-            this.txtUpSyringeSpeed.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))),((int)(((byte)(255)))),((int)(((byte)(196)))));
-            this.txtUpSyringeSpeed.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtUpSyringeSpeed.Location = new System.Drawing.Point(204, 98);
-            this.txtUpSyringeSpeed.Name = "txtUpSyringeSpeed";
-            this.txtUpSyringeSpeed.ReadOnly = true;
-            this.txtUpSyringeSpeed.Size = new System.Drawing.Size(60, 24);
-            this.txtUpSyringeSpeed.TabIndex = 9;
-            this.txtUpSyringeSpeed.TabStop = false;
-            this.txtUpSyringeSpeed.Text = "0";
-            this.txtUpSyringeSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtMotorXSpeed.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))),((int)(((byte)(255)))),((int)(((byte)(196)))));
+            this.txtMotorXSpeed.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMotorXSpeed.Location = new System.Drawing.Point(204, 98);
+            this.txtMotorXSpeed.Name = "txtMotorXSpeed";
+            this.txtMotorXSpeed.ReadOnly = true;
+            this.txtMotorXSpeed.Size = new System.Drawing.Size(60, 24);
+            this.txtMotorXSpeed.TabIndex = 9;
+            this.txtMotorXSpeed.TabStop = false;
+            this.txtMotorXSpeed.Text = "0";
+            this.txtMotorXSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // txtDownSyringeSpeed
+            // txtMotorYSpeed
             // 
-            this.txtDownSyringeSpeed.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))),((int)(((byte)(255)))),((int)(((byte)(196)))));
-            this.txtDownSyringeSpeed.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtDownSyringeSpeed.Location = new System.Drawing.Point(285, 98);
-            this.txtDownSyringeSpeed.Name = "txtDownSyringeSpeed";
-            this.txtDownSyringeSpeed.ReadOnly = true;
-            this.txtDownSyringeSpeed.Size = new System.Drawing.Size(60, 24);
-            this.txtDownSyringeSpeed.TabIndex = 10;
-            this.txtDownSyringeSpeed.TabStop = false;
-            this.txtDownSyringeSpeed.Text = "0";
-            this.txtDownSyringeSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtMotorYSpeed.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))),((int)(((byte)(255)))),((int)(((byte)(196)))));
+            this.txtMotorYSpeed.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMotorYSpeed.Location = new System.Drawing.Point(285, 98);
+            this.txtMotorYSpeed.Name = "txtMotorYSpeed";
+            this.txtMotorYSpeed.ReadOnly = true;
+            this.txtMotorYSpeed.Size = new System.Drawing.Size(60, 24);
+            this.txtMotorYSpeed.TabIndex = 10;
+            this.txtMotorYSpeed.TabStop = false;
+            this.txtMotorYSpeed.Text = "0";
+            this.txtMotorYSpeed.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // label4
             // 
@@ -365,33 +365,33 @@ namespace ALSG_Control
             this.label7.TabIndex = 34;
             this.label7.Text = "Wash Station Adjust";
             // 
-            // txtWasteStationDepthX
+            // txtWashStationX
             // 
-            this.txtWasteStationDepthX.BackColor = System.Drawing.Color.LightCyan;
-            this.txtWasteStationDepthX.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtWasteStationDepthX.Location = new System.Drawing.Point(191, 30);
-            this.txtWasteStationDepthX.MaxLength = 6;
-            this.txtWasteStationDepthX.Name = "txtWasteStationDepthX";
-            this.txtWasteStationDepthX.ReadOnly = true;
-            this.txtWasteStationDepthX.Size = new System.Drawing.Size(60, 22);
-            this.txtWasteStationDepthX.TabIndex = 35;
-            this.txtWasteStationDepthX.TabStop = false;
-            this.txtWasteStationDepthX.Text = "0.0";
-            this.txtWasteStationDepthX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtWashStationX.BackColor = System.Drawing.Color.LightCyan;
+            this.txtWashStationX.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtWashStationX.Location = new System.Drawing.Point(191, 30);
+            this.txtWashStationX.MaxLength = 6;
+            this.txtWashStationX.Name = "txtWashStationX";
+            this.txtWashStationX.ReadOnly = true;
+            this.txtWashStationX.Size = new System.Drawing.Size(60, 22);
+            this.txtWashStationX.TabIndex = 35;
+            this.txtWashStationX.TabStop = false;
+            this.txtWashStationX.Text = "0.0";
+            this.txtWashStationX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // txtWasteStationDepthY
+            // txtWashStationY
             // 
-            this.txtWasteStationDepthY.BackColor = System.Drawing.Color.LightCyan;
-            this.txtWasteStationDepthY.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtWasteStationDepthY.Location = new System.Drawing.Point(272, 30);
-            this.txtWasteStationDepthY.MaxLength = 6;
-            this.txtWasteStationDepthY.Name = "txtWasteStationDepthY";
-            this.txtWasteStationDepthY.ReadOnly = true;
-            this.txtWasteStationDepthY.Size = new System.Drawing.Size(60, 22);
-            this.txtWasteStationDepthY.TabIndex = 36;
-            this.txtWasteStationDepthY.TabStop = false;
-            this.txtWasteStationDepthY.Text = "0.0";
-            this.txtWasteStationDepthY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtWashStationY.BackColor = System.Drawing.Color.LightCyan;
+            this.txtWashStationY.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtWashStationY.Location = new System.Drawing.Point(272, 30);
+            this.txtWashStationY.MaxLength = 6;
+            this.txtWashStationY.Name = "txtWashStationY";
+            this.txtWashStationY.ReadOnly = true;
+            this.txtWashStationY.Size = new System.Drawing.Size(60, 22);
+            this.txtWashStationY.TabIndex = 36;
+            this.txtWashStationY.TabStop = false;
+            this.txtWashStationY.Text = "0.0";
+            this.txtWashStationY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // label9
             // 
@@ -712,8 +712,8 @@ namespace ALSG_Control
             this.grpWashStations.Controls.Add(this.lblIntStandard);
             this.grpWashStations.Controls.Add(this.label10);
             this.grpWashStations.Controls.Add(this.label9);
-            this.grpWashStations.Controls.Add(this.txtWasteStationDepthY);
-            this.grpWashStations.Controls.Add(this.txtWasteStationDepthX);
+            this.grpWashStations.Controls.Add(this.txtWashStationY);
+            this.grpWashStations.Controls.Add(this.txtWashStationX);
             this.grpWashStations.Controls.Add(this.label7);
             this.grpWashStations.Location = new System.Drawing.Point(12, 299);
             this.grpWashStations.Name = "grpWashStations";
@@ -1019,8 +1019,8 @@ namespace ALSG_Control
             this.Controls.Add(this.txtXAxisLength);
             this.Controls.Add(this.label21);
             this.Controls.Add(this.label20);
-            this.Controls.Add(this.txtDownSyringeSpeed);
-            this.Controls.Add(this.txtUpSyringeSpeed);
+            this.Controls.Add(this.txtMotorYSpeed);
+            this.Controls.Add(this.txtMotorXSpeed);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnMotorSpeed);
             this.Controls.Add(this.btnXAxisLength);
@@ -1087,8 +1087,8 @@ namespace ALSG_Control
         }
         private void UpdateMotorSpeed()
         {
-            txtUpSyringeSpeed.Text = clsAlsg.Parameters.nMotorXSpeed.ToString();
-            txtDownSyringeSpeed.Text = clsAlsg.Parameters.nMotorYSpeed.ToString();
+            txtMotorXSpeed.Text = clsAlsg.Parameters.nMotorXSpeed.ToString();
+            txtMotorYSpeed.Text = clsAlsg.Parameters.nMotorYSpeed.ToString();
         }
         private void UpdateInjectionPoint(int aInjectionPoint)
         {
@@ -1150,8 +1150,8 @@ namespace ALSG_Control
         }
         private void UpdateWashDepths(int aWashStation)
         {
-            txtWasteStationDepthX.Text = clsAlsg.Parameters.dWashStationAdjX[aWashStation].ToString("F2");
-            txtWasteStationDepthY.Text = clsAlsg.Parameters.dWashStationAdjY[aWashStation].ToString("F2");
+            txtWashStationX.Text = clsAlsg.Parameters.dWashStationAdjX[aWashStation].ToString("F2");
+            txtWashStationY.Text = clsAlsg.Parameters.dWashStationAdjY[aWashStation].ToString("F2");
 
             txtSolventDepth.Text = clsAlsg.Parameters.dSolventAdjZ[aWashStation].ToString("F2");
 

@@ -87,7 +87,7 @@ namespace ALSG_Control.Tests
             });
             Click(lInstall, "but_zAxis_Departure");
 
-            Assert.Equal("200", Field<TextBox>(lInstall, "txtUpSyringeSpeed").Text);
+            Assert.Equal("200", Field<TextBox>(lInstall, "txtMotorXSpeed").Text);
             Assert.Equal(200, lMain.clsAlsg.Parameters.nMotorXSpeed);
             Assert.Equal("12.50", lMagnetSpace);
         }
