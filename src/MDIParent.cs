@@ -60,10 +60,8 @@ namespace ALSG_Control
             var bmp = new System.Drawing.Bitmap(Resources.imgMainForm);
             pictureBox2.Image = bmp;
             
-            var lstrVersion = new string[10];
             //sets the Title to include the version number
-            var lblVersion = Application.ProductVersion;
-            lstrVersion = lblVersion.Split('.');
+            var lstrVersion = Application.ProductVersion.Split('.');
             Text = (ALSG_IF.CustomerInfo.GetProductName()) + " - Version " + lstrVersion[0] + "." + lstrVersion[1];
 
 
