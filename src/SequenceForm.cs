@@ -78,7 +78,7 @@ namespace ALSG_Control
         //--------------------------------------------Load Init File
         private void ReadSequenceTd()
         {           
-            string sTemp, sSection;
+            string sTemp, sKey;
             int j;
 
             sTemp = SeqIni.IniReadValue("Sequence", "Size", ValueFormat.Display.Text(iNumberOfRuns, 0));
@@ -86,16 +86,16 @@ namespace ALSG_Control
             
             for (j = 0; j < iNumberOfRuns; j++)            
             {
-                sSection = "Method[" + j.ToString() + "]";
-                sTemp = SeqIni.IniReadValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iMethod, 0));
+                sKey = "Method[" + j.ToString() + "]";
+                sTemp = SeqIni.IniReadValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iMethod, 0));
                 sSeqTable[j].iMethod = ValueFormat.Display.GetInt32(sTemp);
 
-                sSection = "Tray[" + j.ToString() + "]";
-                sTemp = SeqIni.IniReadValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iTray, 0));
+                sKey = "Tray[" + j.ToString() + "]";
+                sTemp = SeqIni.IniReadValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iTray, 0));
                 sSeqTable[j].iTray = ValueFormat.Display.GetInt32(sTemp);
 
-                sSection = "Vial[" + j.ToString() + "]";
-                sTemp = SeqIni.IniReadValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iVial, 0));
+                sKey = "Vial[" + j.ToString() + "]";
+                sTemp = SeqIni.IniReadValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iVial, 0));
                 sSeqTable[j].iVial = ValueFormat.Display.GetInt32(sTemp);
             }
                         
@@ -103,18 +103,18 @@ namespace ALSG_Control
         //------------------------------------------Write Init File
         private void WriteSequenceTd()
         {            
-            string sSection;
+            string sKey;
             SeqIni.IniWriteValue("Sequence", "Size", ValueFormat.Display.Text(iNumberOfRuns, 0));
             for (int j = 0; j < iNumberOfRuns; j++)            
             {
-                sSection = "Method[" + j.ToString() + "]";
-                SeqIni.IniWriteValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iMethod, 0));
+                sKey = "Method[" + j.ToString() + "]";
+                SeqIni.IniWriteValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iMethod, 0));
                 
-                sSection = "Tray[" + j.ToString() + "]";
-                SeqIni.IniWriteValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iTray, 0));
+                sKey = "Tray[" + j.ToString() + "]";
+                SeqIni.IniWriteValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iTray, 0));
                 
-                sSection = "Vial[" + j.ToString() + "]";
-                SeqIni.IniWriteValue("Sequence", sSection, ValueFormat.Display.Text(sSeqTable[j].iVial, 0));
+                sKey = "Vial[" + j.ToString() + "]";
+                SeqIni.IniWriteValue("Sequence", sKey, ValueFormat.Display.Text(sSeqTable[j].iVial, 0));
             }
         }
         #endregion
