@@ -46,7 +46,7 @@ namespace ALSG_IF
             Parameters.dISTDAdjZ = new double[2];
             DefMethodParameter = new MethodParams();
 
-            //	PORTION 1: Create ALSG_API instance 
+            //	Create ALSG_API instance
             clsAlsgApi = new ALSG_API.Alsg_Api();
             //	Creating instance for minmax and base constants
             MinMaxConstants = new ALSG_DEF.Alsg_Def();
@@ -101,7 +101,7 @@ namespace ALSG_IF
                     }
                 }
 
-            //	PORTION 4: method controlled commands for both methods => Initialize both methods with default values
+            //	method controlled commands for both methods => Initialize both methods with default values
             InitializeMethodParams();
             for (i = 0; i < 10; i++)
             {
