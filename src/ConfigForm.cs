@@ -442,7 +442,7 @@ namespace ALSG_Control
                 if (!clsAlsg.Connect((byte)selPort))
                 {
                     ushort errNo = clsAlsg.GetError();
-                    if (errNo == 2)
+                    if (errNo == (ushort)ALSG_DEF.AlsgErrors.ERROR_OPEN_IFACE_FAILED)
                     {
                         ErrorForm frmErr = new ErrorForm();
                         frmErr.UpdateErrorMsg(clsAlsg.GetErrorText(clsAlsg.GetError()));

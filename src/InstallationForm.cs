@@ -1159,7 +1159,7 @@ namespace ALSG_Control
 
             txtIntStdDepth.Text = clsAlsg.Parameters.dISTDAdjZ[aWashStation].ToString("F2");
 
-            if (clsAlsg.Parameters.nSamplerMode == 1)
+            if (clsAlsg.Parameters.nSamplerMode == (int)ALSG_DEF.SamplerOptions.MxBT)
             {
                 lblIntStandard.Hide();
                 txtIntStdDepth.Hide();

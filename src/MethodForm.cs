@@ -114,7 +114,7 @@ namespace ALSG_Control
         public void UpdateForm()
         {
             int iMethod = clsAlsg.iMethod;
-            bool bHplc = clsAlsg.Parameters.nSamplerMode == 1;
+            bool bHplc = clsAlsg.Parameters.nSamplerMode == (int)ALSG_DEF.SamplerOptions.MxBT;
 
             clsAlsg.UpdateWashStationType();
             clsAlsg.CheckValidSyringeVolume(iMethod, (SyringeVolume)clsAlsg.Parameters.nSyrVolume);
@@ -302,7 +302,7 @@ namespace ALSG_Control
 
             m[i].nInjTech = (short)cmbInjTechnique.SelectedIndex;
             m[i].nInjPoint = (short)(nupInjPoint.Value - 1);
-            if (clsAlsg.Parameters.nSamplerMode == 1)
+            if (clsAlsg.Parameters.nSamplerMode == (int)ALSG_DEF.SamplerOptions.MxBT)
             {
                 m[i].dSISampleVol_HPLC = (double)nupSISampleVol.Value;
                 m[i].nSIPumps_HPLC = (short)nupSIPumps.Value;

@@ -441,8 +441,8 @@ namespace ALSG_Control
                 switch (clsAlsg.GetError())
                 {
                     // Continue Sequence
-                    case 0:
-                    case 57:
+                    case (ushort)ALSG_DEF.AlsgErrors.ERROR_NO:
+                    case (ushort)ALSG_DEF.AlsgErrors.ERROR_VIAL_MISSING:
                     case 80:
                     case 90:                    
                         break;

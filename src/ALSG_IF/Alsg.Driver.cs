@@ -46,7 +46,7 @@ namespace ALSG_IF
 			double dVolume = 0;
 
 
-			if (Parameters.nSamplerMode == 1)
+			if (Parameters.nSamplerMode == (int)SamplerOptions.MxBT)
 			{
 				dVolume = MethodParameters[iMethod].dSIAirGapVol_HPLC + MethodParameters[iMethod].dSISampleVol_HPLC;
 			}
@@ -62,7 +62,7 @@ namespace ALSG_IF
 		{
 			double dVolume = 0;
 
-			if (Parameters.nSamplerMode == 1)
+			if (Parameters.nSamplerMode == (int)SamplerOptions.MxBT)
 			{
 				dVolume = MethodParameters[iMethod].dSASampleVol_HPLC +
 					MethodParameters[iMethod].dSASolvVol_HPLC +
@@ -344,7 +344,7 @@ namespace ALSG_IF
                 }
                 else
                 {
-                    if (GetError() == 3)
+                    if (GetError() == (ushort)AlsgErrors.ERROR_NO_DEVICE_CONNECTED)
                     {
                         bInterfaceConnected = true;
                         bDeviceConnected = false;

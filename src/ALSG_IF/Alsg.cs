@@ -82,9 +82,9 @@ namespace ALSG_IF
                 {
                     ushort error;
                     error = GetError();
-                    if (0 != error)
+                    if ((ushort)ALSG_DEF.AlsgErrors.ERROR_NO != error)
                     {
-                        if (4 == error)
+                        if ((ushort)ALSG_DEF.AlsgErrors.ERROR_NOT_CALIBRATED_WIDTH_THIS_DLL == error)
                         {
                         System.Windows.Forms.MessageBox.Show(GetErrorText(error) + " These will be updated.",
                                 CustomerInfo.GetProductName(),
@@ -368,7 +368,7 @@ namespace ALSG_IF
             /* Global */
             if (SetMethodInjPointNo(MethodParameters[iMethod].nInjPoint) == false)
                 return (false);
-            if (Parameters.nSamplerMode == 1)
+            if (Parameters.nSamplerMode == (int)ALSG_DEF.SamplerOptions.MxBT)
             {
                 switch ((ALSG_DEF.nINJ_Technique)MethodParameters[iMethod].nInjTech)
                 {
