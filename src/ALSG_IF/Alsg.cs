@@ -84,7 +84,7 @@ namespace ALSG_IF
                     error = GetError();
                     if ((ushort)ALSG_DEF.AlsgErrors.ERROR_NO != error)
                     {
-                        if ((ushort)ALSG_DEF.AlsgErrors.ERROR_NOT_CALIBRATED_WIDTH_THIS_DLL == error)
+                        if ((ushort)ALSG_DEF.AlsgErrors.ERROR_NOT_CALIBRATED_WITH_THIS_DLL == error)
                         {
                         System.Windows.Forms.MessageBox.Show(GetErrorText(error) + " These will be updated.",
                                 CustomerInfo.GetProductName(),
