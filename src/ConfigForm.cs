@@ -10,8 +10,8 @@ namespace ALSG_Control
         public SetSyringeSpeed clSyrSpeedFrm;
         short mMaxInjPoints = 1; // zero based
         short mActiveModel = 0; // zero based
-        short mActiveStartSignal = (short)1; // ExternalReady = 0, Remote = 1
-        short mActiveReadyContact = (short)1; // NormallyOpen = 0, NormallyClosed = 1
+        short mActiveStartSignal = 1; // ExternalReady = 0, Remote = 1
+        short mActiveReadyContact = 1; // NormallyOpen = 0, NormallyClosed = 1
         short mActiveTimingStartOut = 0; // AtPlungerDown = 0, AtStartPlungerDown = 1
         short mActiveWaitPosition = 0; // Left = 0, Right = 1
         short mActiveWashStation1 = 0;
@@ -20,9 +20,9 @@ namespace ALSG_Control
         short mActiveTray1 = 0;
         short mActiveTray2 = 0;
         short mActiveTray3 = 0;
-        short mActiveSyringeVolume = (short)2;
-        short mActiveBuzzer = (short)0;
-        short mActiveWashStation = (short)0;
+        short mActiveSyringeVolume = 2;
+        short mActiveBuzzer = 0;
+        short mActiveWashStation = 0;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button btnPort;
         private System.Windows.Forms.ComboBox cmbPort;
@@ -684,7 +684,7 @@ namespace ALSG_Control
             {
                 System.Windows.Forms.MessageBox.Show("Cannot set Active WashStation to Type None");
                 mActiveWashStation = 0;
-                box.SelectedIndex = (int)mActiveWashStation;
+                box.SelectedIndex = mActiveWashStation;
                 return;
             }
             if (!clsAlsg.SetConfigActiveWashStation(mActiveWashStation))

@@ -123,7 +123,7 @@ namespace ALSG_Control
             mUpdating = true;
             UpdateLimits(bHplc);
             SetValue(nupMethod, iMethod + 1);
-            cmbInjTechnique.SelectedIndex = Math.Min((int)m.nInjTech, cmbInjTechnique.Items.Count - 1);
+            cmbInjTechnique.SelectedIndex = Math.Min(m.nInjTech, cmbInjTechnique.Items.Count - 1);
             SetValue(nupInjPoint, m.nInjPoint + 1);
             if (bHplc)
             {

@@ -291,7 +291,7 @@ namespace ALSG_Control
 				lblSolvent2_VC.Show() ;
 				nupSolvent2_VC.Show() ;
 				btnValveClean2.Show() ;
-				if ( clsAlsg.Parameters.nWashStation[(int)clsAlsg.Parameters.nActiveWashStation] == (int)WashOptions.OneSolvent )
+				if ( clsAlsg.Parameters.nWashStation[clsAlsg.Parameters.nActiveWashStation] == (int)WashOptions.OneSolvent )
 				{
 					lblSolvent2_VC.Enabled = false ;
 					nupSolvent2_VC.Enabled = false ;

@@ -327,7 +327,7 @@ namespace ALSG_DEF
                 case WashStationType.WS_TYP_SSSWI:
                 case WashStationType.WS_TYP_SSW:
                 case WashStationType.WS_TYP_SSW_F:
-                    return mWashStationTypeRange[(int)aType];
+                    return mWashStationTypeRange[aType];
                 default:
                     return "";
             }

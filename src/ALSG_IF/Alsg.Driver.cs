@@ -175,7 +175,7 @@ namespace ALSG_IF
 				return false;
 			}
 
-			if (!CheckForValidWashStation(iMethod, (WashStationType)Parameters.nWashStation[(int)Parameters.nActiveWashStation]))
+			if (!CheckForValidWashStation(iMethod, (WashStationType)Parameters.nWashStation[Parameters.nActiveWashStation]))
 			{
 				return false;
 			}
@@ -255,29 +255,29 @@ namespace ALSG_IF
 			switch (nSyrVolume)
 			{
 				case SyringeVolume.SYR_VOL_2_UL:
-					dMaxSpeed1 = (double)MinMaxConstants.nMaxFillingSolventSpeed_2ul;
-					dMaxSpeed2 = (double)MinMaxConstants.nMaxFillingSampleSpeed_2ul;
-					dMaxSpeed3 = (double)MinMaxConstants.nMaxInjectionSpeed_2ul;
+					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_2ul;
+					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_2ul;
+					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_2ul;
 					break;
 				case SyringeVolume.SYR_VOL_5_UL:
-					dMaxSpeed1 = (double)MinMaxConstants.nMaxFillingSolventSpeed_5ul;
-					dMaxSpeed2 = (double)MinMaxConstants.nMaxFillingSampleSpeed_5ul;
-					dMaxSpeed3 = (double)MinMaxConstants.nMaxInjectionSpeed_5ul;
+					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_5ul;
+					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_5ul;
+					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_5ul;
 					break;
 				case SyringeVolume.SYR_VOL_10_UL:
-					dMaxSpeed1 = (double)MinMaxConstants.nMaxFillingSolventSpeed_10ul;
-					dMaxSpeed2 = (double)MinMaxConstants.nMaxFillingSampleSpeed_10ul;
-					dMaxSpeed3 = (double)MinMaxConstants.nMaxInjectionSpeed_10ul;
+					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_10ul;
+					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_10ul;
+					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_10ul;
 					break;
 				case SyringeVolume.SYR_VOL_25_UL:
-					dMaxSpeed1 = (double)MinMaxConstants.nMaxFillingSolventSpeed_25ul;
-					dMaxSpeed2 = (double)MinMaxConstants.nMaxFillingSampleSpeed_25ul;
-					dMaxSpeed3 = (double)MinMaxConstants.nMaxInjectionSpeed_25ul;
+					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_25ul;
+					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_25ul;
+					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_25ul;
 					break;
 				case SyringeVolume.SYR_VOL_100_UL:
-					dMaxSpeed1 = (double)MinMaxConstants.nMaxFillingSolventSpeed_100ul;
-					dMaxSpeed2 = (double)MinMaxConstants.nMaxFillingSampleSpeed_100ul;
-					dMaxSpeed3 = (double)MinMaxConstants.nMaxInjectionSpeed_100ul;
+					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_100ul;
+					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_100ul;
+					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_100ul;
 					break;
 			}
 
@@ -795,21 +795,21 @@ namespace ALSG_IF
 
         public bool MoveToPos_mm(Axis nAxis, double dMM, bool bAfterRef)
         {
-            return GetBoolean((double)clsAlsgApi.SysControl(
+            return GetBoolean(clsAlsgApi.SysControl(
                 0, (Int16)nAxis, dMM, GetDouble(bAfterRef), 0, 0, 0, 0, 0));
         }
 
 
         public bool MovePlunger_mm(Int16 nStrom, double dulSec, Axis nAxis, double dMM)
         {
-            return GetBoolean((double)clsAlsgApi.SysControl(
-                1, nStrom, (double)dulSec, (Int16)nAxis, dMM, 0, 0, 0, 0)); 
+            return GetBoolean(clsAlsgApi.SysControl(
+                1, nStrom, dulSec, (Int16)nAxis, dMM, 0, 0, 0, 0)); 
         }
 
 
         public bool SetMotorCur(bool bXAxis, bool bYAxis, bool bZAxis, bool bUAxis)
         {
-            return GetBoolean((double)clsAlsgApi.SysControl(2, 
+            return GetBoolean(clsAlsgApi.SysControl(2, 
                 GetDouble(bXAxis), GetDouble(bYAxis), GetDouble(bZAxis), GetDouble(bUAxis), 0, 0, 0, 0));
         }
 

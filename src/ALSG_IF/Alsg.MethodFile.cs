@@ -16,15 +16,15 @@ namespace ALSG_IF
 			string szMethod = ValueFormat.Display.Text(iMethod, 0);
 
 			//INJ_MODE[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method",	"INJ_MODE["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nInjMode, 0));
+			szTmp	= MethodIni.IniReadValue("Method",	"INJ_MODE["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nInjMode, 0));
 			MethodParameters[iMethod].nInjMode	= ValueFormat.Display.GetInt16(szTmp);
 
 			//INJ_TECHNIQUE[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "INJ_TECHNIQUE["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nInjTech, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "INJ_TECHNIQUE["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nInjTech, 0));
 			MethodParameters[iMethod].nInjTech	= ValueFormat.Display.GetInt16(szTmp);
 
 			//INJ_POINT[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "INJ_POINT["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nInjPoint, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "INJ_POINT["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nInjPoint, 0));
 			MethodParameters[iMethod].nInjPoint	= ValueFormat.Display.GetInt16(szTmp);
 
 			//SI_SV[nMethod]
@@ -32,7 +32,7 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dSISampleVol	= ValueFormat.Display.GetDouble(szTmp);
 
 			//SI_FS[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSIPumps, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "SI_FS["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSIPumps, 0));
 			MethodParameters[iMethod].nSIPumps	= ValueFormat.Display.GetInt16(szTmp);
 
 			//SI_AGV[nMethod]
@@ -40,7 +40,7 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dSIAirGapVol	= ValueFormat.Display.GetDouble(szTmp);
 
 			//SA_SOLV_NO[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSASolvent, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSASolvent, 0));
 			MethodParameters[iMethod].nSASolvent	= ValueFormat.Display.GetInt16(szTmp);
 
 			//SA_SOLV_VOL[nMethod]
@@ -84,7 +84,7 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dSISampleVol_HPLC	= ValueFormat.Display.GetDouble(szTmp);
 
 			//HPLC_SI_FS[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "HPLC_SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSIPumps_HPLC, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "HPLC_SI_FS["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSIPumps_HPLC, 0));
 			MethodParameters[iMethod].nSIPumps_HPLC	= ValueFormat.Display.GetInt16(szTmp);
 
 			//HPLC_SI_AGV[nMethod]
@@ -92,7 +92,7 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dSIAirGapVol_HPLC	= ValueFormat.Display.GetDouble(szTmp);
 
 			//HPLC_SA_SOLV_NO[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "HPLC_SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSASolvent_HPLC, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "HPLC_SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSASolvent_HPLC, 0));
 			MethodParameters[iMethod].nSASolvent_HPLC	= ValueFormat.Display.GetInt16(szTmp);
 
 			//HPLC_SA_SOLV_VOL[nMethod]
@@ -112,31 +112,31 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dSAAirGapVolPost_HPLC	= ValueFormat.Display.GetDouble(szTmp);
 
 			//PRE_SOLV1[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPreSolv1, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV1["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPreSolv1, 0));
 			MethodParameters[iMethod].nPreSolv1	= ValueFormat.Display.GetInt16(szTmp);
 
 			//PRE_SOLV2[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPreSolv2, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV2["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPreSolv2, 0));
 			MethodParameters[iMethod].nPreSolv2	= ValueFormat.Display.GetInt16(szTmp);
 
 			//PRE_SOLV3[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPreSolv3, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "PRE_SOLV3["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPreSolv3, 0));
 			MethodParameters[iMethod].nPreSolv3	= ValueFormat.Display.GetInt16(szTmp);
 
 			//PRE_SAMPLE[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "PRE_SAMPLE["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPreSample, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "PRE_SAMPLE["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPreSample, 0));
 			MethodParameters[iMethod].nPreSample	= ValueFormat.Display.GetInt16(szTmp);
 
 			//POST_SOLV1[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPostSolv1, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV1["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPostSolv1, 0));
 			MethodParameters[iMethod].nPostSolv1	= ValueFormat.Display.GetInt16(szTmp);
 
 			//POST_SOLV2[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPostSolv2, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV2["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPostSolv2, 0));
 			MethodParameters[iMethod].nPostSolv2	= ValueFormat.Display.GetInt16(szTmp);
 
 			//POST_SOLV3[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nPostSolv3, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "POST_SOLV3["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nPostSolv3, 0));
 			MethodParameters[iMethod].nPostSolv3	= ValueFormat.Display.GetInt16(szTmp);
 
 			//VOL_SAMPLE[nMethod]
@@ -144,11 +144,11 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dVolumeSample	= ValueFormat.Display.GetDouble(szTmp);
 
 			//VALVE_SOLV1[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "VALVE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nValveSolv1, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "VALVE_SOLV1["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nValveSolv1, 0));
 			MethodParameters[iMethod].nValveSolv1	= ValueFormat.Display.GetInt16(szTmp);
 
 			//VALVE_SOLV2[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "VALVE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nValveSolv2, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "VALVE_SOLV2["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nValveSolv2, 0));
 			MethodParameters[iMethod].nValveSolv2	= ValueFormat.Display.GetInt16(szTmp);
 
 			//FSOLVENT_SPEED[nMethod]
@@ -172,11 +172,11 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dInjectionSpeed	= ValueFormat.Display.GetDouble(szTmp);
 
 			//SYR_INSERTION[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "SYR_INSERTION["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSyrInsertSpeed, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "SYR_INSERTION["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSyrInsertSpeed, 0));
 			MethodParameters[iMethod].nSyrInsertSpeed	= ValueFormat.Display.GetInt16(szTmp);
 
 			//SYR_RETRACTION[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "SYR_RETRACTION["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSyrRetractionSpeed, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "SYR_RETRACTION["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSyrRetractionSpeed, 0));
 			MethodParameters[iMethod].nSyrRetractionSpeed	= ValueFormat.Display.GetInt16(szTmp);
 
 			//PRE_INJ_DELAY[nMethod]
@@ -188,11 +188,11 @@ namespace ALSG_IF
 			MethodParameters[iMethod].dPostInjDelay	= ValueFormat.Display.GetDouble(szTmp);
 
 			//VISCOSITY_DELAY[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "VISCOSITY_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nViscosityDelay, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "VISCOSITY_DELAY["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nViscosityDelay, 0));
 			MethodParameters[iMethod].nViscosityDelay	= ValueFormat.Display.GetInt16(szTmp);
 
 			//SOLVENT_DELAY[nMethod]
-			szTmp	= MethodIni.IniReadValue("Method", "SOLVENT_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)this.MethodParameters[iMethod].nSolventDelay, 0));
+			szTmp	= MethodIni.IniReadValue("Method", "SOLVENT_DELAY["+szMethod+"]", ValueFormat.Display.Text(this.MethodParameters[iMethod].nSolventDelay, 0));
 			MethodParameters[iMethod].nSolventDelay	= ValueFormat.Display.GetInt16(szTmp);
 		}
 
@@ -212,25 +212,25 @@ namespace ALSG_IF
 			string szMethod = ValueFormat.Display.Text(iMethod, 0);
 
 			//INJ_MODE[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_MODE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjMode, 0));
+			MethodIni.IniWriteValue("Method", "INJ_MODE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nInjMode, 0));
 
 			//INJ_TECHNIQUE[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_TECHNIQUE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjTech, 0));
+			MethodIni.IniWriteValue("Method", "INJ_TECHNIQUE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nInjTech, 0));
 
 			//INJ_POINT[nMethod]
-			MethodIni.IniWriteValue("Method", "INJ_POINT["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nInjPoint, 0));
+			MethodIni.IniWriteValue("Method", "INJ_POINT["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nInjPoint, 0));
 
 			//SI_SV[nMethod]
 			MethodIni.IniWriteValue("Method", "SI_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol, nPrecisionVol));
 
 			//SI_FS[nMethod]
-			MethodIni.IniWriteValue("Method", "SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps, 0));
+			MethodIni.IniWriteValue("Method", "SI_FS["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSIPumps, 0));
 
 			//SI_AGV[nMethod]
 			MethodIni.IniWriteValue("Method", "SI_AGV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol, nPrecisionVol));
 
 			//SA_SOLV_NO[nMethod]
-			MethodIni.IniWriteValue("Method", "SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent, 0));
+			MethodIni.IniWriteValue("Method", "SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSASolvent, 0));
 
 			//SA_SOLV_VOL[nMethod]
 			MethodIni.IniWriteValue("Method", "SA_SOLV_VOL["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol, nPrecisionVol));
@@ -263,13 +263,13 @@ namespace ALSG_IF
 			MethodIni.IniWriteValue("Method", "HPLC_SI_SV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSISampleVol_HPLC, nPrecisionVol));
 
 			//HPLC_SI_FS[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SI_FS["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSIPumps_HPLC, nPrecisionVol));
+			MethodIni.IniWriteValue("Method", "HPLC_SI_FS["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSIPumps_HPLC, nPrecisionVol));
 
 			//HPLC_SI_AGV[nMethod]
 			MethodIni.IniWriteValue("Method", "HPLC_SI_AGV["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSIAirGapVol_HPLC, nPrecisionVol));
 
 			//HPLC_SA_SOLV_NO[nMethod]
-			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSASolvent_HPLC, 0));
+			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSASolvent_HPLC, 0));
 
 			//HPLC_SA_SOLV_VOL[nMethod]
 			MethodIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSASolvVol_HPLC, nPrecisionVol));
@@ -284,34 +284,34 @@ namespace ALSG_IF
 			MethodIni.IniWriteValue("Method", "HPLC_SA_AGV_POST["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dSAAirGapVolPost_HPLC, nPrecisionVol));
 
 			//PRE_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv1, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV1["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPreSolv1, 0));
 
 			//PRE_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv2, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV2["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPreSolv2, 0));
 
 			//PRE_SOLV3[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSolv3, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SOLV3["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPreSolv3, 0));
 
 			//PRE_SAMPLE[nMethod]
-			MethodIni.IniWriteValue("Method", "PRE_SAMPLE["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPreSample, 0));
+			MethodIni.IniWriteValue("Method", "PRE_SAMPLE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPreSample, 0));
 
 			//POST_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv1, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV1["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPostSolv1, 0));
 
 			//POST_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv2, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV2["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPostSolv2, 0));
 
 			//POST_SOLV3[nMethod]
-			MethodIni.IniWriteValue("Method", "POST_SOLV3["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nPostSolv3, 0));
+			MethodIni.IniWriteValue("Method", "POST_SOLV3["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nPostSolv3, 0));
 
 			//VOL_SAMPLE[nMethod]
 			MethodIni.IniWriteValue("Method", "VOL_SAMPLE["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dVolumeSample, nPrecisionVol));
 
 			//VALVE_SOLV1[nMethod]
-			MethodIni.IniWriteValue("Method", "VALVE_SOLV1["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv1, 0));
+			MethodIni.IniWriteValue("Method", "VALVE_SOLV1["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nValveSolv1, 0));
 
 			//VALVE_SOLV2[nMethod]
-			MethodIni.IniWriteValue("Method", "VALVE_SOLV2["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nValveSolv2, 0));
+			MethodIni.IniWriteValue("Method", "VALVE_SOLV2["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nValveSolv2, 0));
 
 			//FSOLVENT_SPEED[nMethod]
 			MethodIni.IniWriteValue("Method", "FSOLVENT_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dFillSolvSpeed, nPrecisionVol));
@@ -329,10 +329,10 @@ namespace ALSG_IF
 			MethodIni.IniWriteValue("Method", "INJ_SPEED["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dInjectionSpeed, nPrecisionVol));
 
 			//SYR_INSERTION[nMethod]
-			MethodIni.IniWriteValue("Method", "SYR_INSERTION["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrInsertSpeed, 0));
+			MethodIni.IniWriteValue("Method", "SYR_INSERTION["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSyrInsertSpeed, 0));
 
 			//SYR_RETRACTION[nMethod]
-			MethodIni.IniWriteValue("Method", "SYR_RETRACTION["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSyrRetractionSpeed, 0));
+			MethodIni.IniWriteValue("Method", "SYR_RETRACTION["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSyrRetractionSpeed, 0));
 
 			//PRE_INJ_DELAY[nMethod]
 			MethodIni.IniWriteValue("Method", "PRE_INJ_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPreInjDelay, nPrecisionVol));
@@ -341,10 +341,10 @@ namespace ALSG_IF
 			MethodIni.IniWriteValue("Method", "POST_INJ_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].dPostInjDelay, nPrecisionVol));
 
 			//VISCOSITY_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "VISCOSITY_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nViscosityDelay, 0));
+			MethodIni.IniWriteValue("Method", "VISCOSITY_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nViscosityDelay, 0));
 
 			//SOLVENT_DELAY[nMethod]
-			MethodIni.IniWriteValue("Method", "SOLVENT_DELAY["+szMethod+"]", ValueFormat.Display.Text((int)MethodParameters[iMethod].nSolventDelay, 0));
+			MethodIni.IniWriteValue("Method", "SOLVENT_DELAY["+szMethod+"]", ValueFormat.Display.Text(MethodParameters[iMethod].nSolventDelay, 0));
 
 			MethodIni.IniWriteValue("Method", "", "");
 		}

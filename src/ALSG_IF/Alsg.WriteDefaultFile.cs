@@ -150,13 +150,13 @@ namespace ALSG_IF
 			
 			//[Method]
 			// Injection par
-			DefaultIni.IniWriteValue("Method", "INJ_MODE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjMode, 0));
-			DefaultIni.IniWriteValue("Method", "INJ_TECHNIQUE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjTech, 0));
-			DefaultIni.IniWriteValue("Method", "INJ_POINT[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nInjPoint, 0));
+			DefaultIni.IniWriteValue("Method", "INJ_MODE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nInjMode, 0));
+			DefaultIni.IniWriteValue("Method", "INJ_TECHNIQUE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nInjTech, 0));
+			DefaultIni.IniWriteValue("Method", "INJ_POINT[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nInjPoint, 0));
 			DefaultIni.IniWriteValue("Method", "SI_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SI_FS[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps, 0));
+			DefaultIni.IniWriteValue("Method", "SI_FS[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSIPumps, 0));
 			DefaultIni.IniWriteValue("Method", "SI_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent, 0));
+			DefaultIni.IniWriteValue("Method", "SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSASolvent, 0));
 			DefaultIni.IniWriteValue("Method", "SA_SOLV_VOL[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "SA_AGV_PRE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "SA_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol, DefaultNumberOfDecimals));
@@ -167,25 +167,25 @@ namespace ALSG_IF
 			DefaultIni.IniWriteValue("Method", "IS_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISSampleVol, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "IS_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dISAirGapVol, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "HPLC_SI_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSISampleVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SI_FS[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSIPumps_HPLC, 0));
+			DefaultIni.IniWriteValue("Method", "HPLC_SI_FS[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSIPumps_HPLC, 0));
 			DefaultIni.IniWriteValue("Method", "HPLC_SI_AGV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSIAirGapVol_HPLC, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSASolvent_HPLC, 0));
+			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_NO[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSASolvent_HPLC, 0));
 			DefaultIni.IniWriteValue("Method", "HPLC_SA_SOLV_VOL[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASolvVol_HPLC, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_PRE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPre_HPLC, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "HPLC_SA_SV[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSASampleVol_HPLC, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "HPLC_SA_AGV_POST[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dSAAirGapVolPost_HPLC, DefaultNumberOfDecimals));
 			
 			// Single injection volume par
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv2, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SOLV3[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSolv3, 0));
-			DefaultIni.IniWriteValue("Method", "PRE_SAMPLE[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPreSample, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv2, 0));
-			DefaultIni.IniWriteValue("Method", "POST_SOLV3[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nPostSolv3, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPreSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPreSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SOLV3[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPreSolv3, 0));
+			DefaultIni.IniWriteValue("Method", "PRE_SAMPLE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPreSample, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV1[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPostSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV2[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPostSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "POST_SOLV3[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nPostSolv3, 0));
 			DefaultIni.IniWriteValue("Method", "VOL_SAMPLE[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dVolumeSample, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "VALVE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv1, 0));
-			DefaultIni.IniWriteValue("Method", "VALVE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nValveSolv2, 0));
+			DefaultIni.IniWriteValue("Method", "VALVE_SOLV1[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nValveSolv1, 0));
+			DefaultIni.IniWriteValue("Method", "VALVE_SOLV2[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nValveSolv2, 0));
 			
 			// Speed
 			DefaultIni.IniWriteValue("Method", "FSOLVENT_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSolvSpeed, DefaultNumberOfDecimals));
@@ -193,49 +193,49 @@ namespace ALSG_IF
 			DefaultIni.IniWriteValue("Method", "FSAMPLE_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dFillSampleSpeed, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "ESAMPLE_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dEjectSampleSpeed, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "INJ_SPEED[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dInjectionSpeed, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "SYR_INSERTION[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrInsertSpeed, 0));
-			DefaultIni.IniWriteValue("Method", "SYR_RETRACTION[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSyrRetractionSpeed, 0));
+			DefaultIni.IniWriteValue("Method", "SYR_INSERTION[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSyrInsertSpeed, 0));
+			DefaultIni.IniWriteValue("Method", "SYR_RETRACTION[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSyrRetractionSpeed, 0));
 			
 			// Delay
 			DefaultIni.IniWriteValue("Method", "PRE_INJ_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dPreInjDelay, DefaultNumberOfDecimals));
 			DefaultIni.IniWriteValue("Method", "POST_INJ_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.dPostInjDelay, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Method", "VISCOSITY_DELAY[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nViscosityDelay, 0));
-			DefaultIni.IniWriteValue("Method", "SOLVENT_DELAY[" + szMethod + "]", ValueFormat.Display.Text((int) DefMethodParameter.nSolventDelay, 0));
+			DefaultIni.IniWriteValue("Method", "VISCOSITY_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nViscosityDelay, 0));
+			DefaultIni.IniWriteValue("Method", "SOLVENT_DELAY[" + szMethod + "]", ValueFormat.Display.Text(DefMethodParameter.nSolventDelay, 0));
 			
 			DefaultIni.IniWriteValue("Method", "", "");
 			
 			//[Configuration]
 			// Sampler mode
-			DefaultIni.IniWriteValue("Configuration", "MODE", ValueFormat.Display.Text((int) Parameters.nSamplerMode, 0));
-			DefaultIni.IniWriteValue("Configuration", "NIP", ValueFormat.Display.Text((int) Parameters.nMaxInjPoints, 0));
+			DefaultIni.IniWriteValue("Configuration", "MODE", ValueFormat.Display.Text(Parameters.nSamplerMode, 0));
+			DefaultIni.IniWriteValue("Configuration", "NIP", ValueFormat.Display.Text(Parameters.nMaxInjPoints, 0));
 			
 			// Plugs
-			DefaultIni.IniWriteValue("Configuration", "SS", ValueFormat.Display.Text((int) Parameters.nStartSignal, 0));
-			DefaultIni.IniWriteValue("Configuration", "GCRC", ValueFormat.Display.Text((int) Parameters.nReadyContact, 0));
-			DefaultIni.IniWriteValue("Configuration", "WP", ValueFormat.Display.Text((int) Parameters.nWaitPos, 0));
+			DefaultIni.IniWriteValue("Configuration", "SS", ValueFormat.Display.Text(Parameters.nStartSignal, 0));
+			DefaultIni.IniWriteValue("Configuration", "GCRC", ValueFormat.Display.Text(Parameters.nReadyContact, 0));
+			DefaultIni.IniWriteValue("Configuration", "WP", ValueFormat.Display.Text(Parameters.nWaitPos, 0));
 			
-			DefaultIni.IniWriteValue("Configuration", "TS[0]", ValueFormat.Display.Text((int) Parameters.nTrayType[0], 0));
-			DefaultIni.IniWriteValue("Configuration", "TS[1]", ValueFormat.Display.Text((int) Parameters.nTrayType[1], 0));
-			DefaultIni.IniWriteValue("Configuration", "TS[2]", ValueFormat.Display.Text((int) Parameters.nTrayType[2], 0));
-			DefaultIni.IniWriteValue("Configuration", "TS[3]", ValueFormat.Display.Text((int) Parameters.nTrayType[3], 0));
-			DefaultIni.IniWriteValue("Configuration", "WS_ACTIVE", ValueFormat.Display.Text((int) Parameters.nActiveWashStation, 0));
-			DefaultIni.IniWriteValue("Configuration", "WS_TYP", ValueFormat.Display.Text((int) Parameters.nWashStation[0], 0));
-			DefaultIni.IniWriteValue("Configuration", "WS2_TYP", ValueFormat.Display.Text((int) Parameters.nWashStation[1], 0));
+			DefaultIni.IniWriteValue("Configuration", "TS[0]", ValueFormat.Display.Text(Parameters.nTrayType[0], 0));
+			DefaultIni.IniWriteValue("Configuration", "TS[1]", ValueFormat.Display.Text(Parameters.nTrayType[1], 0));
+			DefaultIni.IniWriteValue("Configuration", "TS[2]", ValueFormat.Display.Text(Parameters.nTrayType[2], 0));
+			DefaultIni.IniWriteValue("Configuration", "TS[3]", ValueFormat.Display.Text(Parameters.nTrayType[3], 0));
+			DefaultIni.IniWriteValue("Configuration", "WS_ACTIVE", ValueFormat.Display.Text(Parameters.nActiveWashStation, 0));
+			DefaultIni.IniWriteValue("Configuration", "WS_TYP", ValueFormat.Display.Text(Parameters.nWashStation[0], 0));
+			DefaultIni.IniWriteValue("Configuration", "WS2_TYP", ValueFormat.Display.Text(Parameters.nWashStation[1], 0));
 			
 			// Syringe parameters
-			DefaultIni.IniWriteValue("Configuration", "SYR_VOL", ValueFormat.Display.Text((int) Parameters.nSyrVolume, 0));
+			DefaultIni.IniWriteValue("Configuration", "SYR_VOL", ValueFormat.Display.Text(Parameters.nSyrVolume, 0));
 			DefaultIni.IniWriteValue("Configuration", "PLUNGER_NULLPOS", ValueFormat.Display.Text(Parameters.dPlungerNullPos, DefaultNumberOfDecimals));
-			DefaultIni.IniWriteValue("Configuration", "SYR_SPEED_UP", ValueFormat.Display.Text((int) Parameters.nSyrSpeedUp, 0));
-			DefaultIni.IniWriteValue("Configuration", "SYR_SPEED_DOWN", ValueFormat.Display.Text((int) Parameters.nSyrSpeedDown, 0));
-			DefaultIni.IniWriteValue("Configuration", "BUZZER", ValueFormat.Display.Text((int) Parameters.nCycleStartBuzzer, 0));
-			DefaultIni.IniWriteValue("Configuration", "MOMENT_START_OUT", ValueFormat.Display.Text((int) Parameters.nMomentStartOutSignal, 0));
+			DefaultIni.IniWriteValue("Configuration", "SYR_SPEED_UP", ValueFormat.Display.Text(Parameters.nSyrSpeedUp, 0));
+			DefaultIni.IniWriteValue("Configuration", "SYR_SPEED_DOWN", ValueFormat.Display.Text(Parameters.nSyrSpeedDown, 0));
+			DefaultIni.IniWriteValue("Configuration", "BUZZER", ValueFormat.Display.Text(Parameters.nCycleStartBuzzer, 0));
+			DefaultIni.IniWriteValue("Configuration", "MOMENT_START_OUT", ValueFormat.Display.Text(Parameters.nMomentStartOutSignal, 0));
 			
 			DefaultIni.IniWriteValue("Configuration", "", "");
 			
 			//[Installation]
 			// MotorSpeed
-			DefaultIni.IniWriteValue("Installation", "MS_x", ValueFormat.Display.Text((int) Parameters.nMotorXSpeed, 0));
-			DefaultIni.IniWriteValue("Installation", "MS_y", ValueFormat.Display.Text((int) Parameters.nMotorYSpeed, 0));
+			DefaultIni.IniWriteValue("Installation", "MS_x", ValueFormat.Display.Text(Parameters.nMotorXSpeed, 0));
+			DefaultIni.IniWriteValue("Installation", "MS_y", ValueFormat.Display.Text(Parameters.nMotorYSpeed, 0));
 			
 			// Insertion point 1
 			DefaultIni.IniWriteValue("Installation", "INJ_POINT_x[0]", ValueFormat.Display.Text(Parameters.dInjPointAdjX[0], DefaultNumberOfDecimals));
