@@ -29,7 +29,7 @@ namespace ALSG_Control
             RunForm clsRun = new RunForm(clsAlsg, true);
             clsRun.ShowDialog();
             clsRun.Close();
-            if (clsAlsg.GetError() != 0)
+            if (clsAlsg.GetError() != (ushort)ALSG_DEF.AlsgErrors.ERROR_NO)
             {
                 lblInstruction.Text = clsAlsg.GetErrorText(clsAlsg.GetError());
                 return false;
