@@ -336,10 +336,10 @@ namespace ALSG_API
             return alsgSetConfigWashStation(aWashStat, nType);
 }
 //-----------------------
-	public Boolean SetConfigSyringeVol(Int16 nSyrlVol)
+	public Boolean SetConfigSyringeVol(Int16 nSyrVol)
 //-----------------------
 {
-            return alsgSetConfigSyringeVol(nSyrlVol);
+            return alsgSetConfigSyringeVol(nSyrVol);
 }
 //-----------------------
 	public Boolean SetConfigSyringeSpeed(Int16 nzUpSpeed, Int16 nzDownSpeed)

@@ -505,9 +505,9 @@ namespace ALSG_IF
         }
 
 
-        public bool SetConfigSyringeVol(Int16 nSyrlVol)
+        public bool SetConfigSyringeVol(Int16 nSyrVol)
         {
-            return clsAlsgApi.SetConfigSyringeVol(nSyrlVol);
+            return clsAlsgApi.SetConfigSyringeVol(nSyrVol);
         }
 
 
