@@ -255,29 +255,29 @@ namespace ALSG_IF
 			switch (nSyrVolume)
 			{
 				case SyringeVolume.SYR_VOL_2_UL:
-					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_2ul;
-					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_2ul;
-					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_2ul;
+					dMaxFillSolvSpeed = MinMaxConstants.nMaxFillingSolventSpeed_2ul;
+					dMaxFillSampleSpeed = MinMaxConstants.nMaxFillingSampleSpeed_2ul;
+					dMaxInjectionSpeed = MinMaxConstants.nMaxInjectionSpeed_2ul;
 					break;
 				case SyringeVolume.SYR_VOL_5_UL:
-					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_5ul;
-					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_5ul;
-					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_5ul;
+					dMaxFillSolvSpeed = MinMaxConstants.nMaxFillingSolventSpeed_5ul;
+					dMaxFillSampleSpeed = MinMaxConstants.nMaxFillingSampleSpeed_5ul;
+					dMaxInjectionSpeed = MinMaxConstants.nMaxInjectionSpeed_5ul;
 					break;
 				case SyringeVolume.SYR_VOL_10_UL:
-					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_10ul;
-					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_10ul;
-					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_10ul;
+					dMaxFillSolvSpeed = MinMaxConstants.nMaxFillingSolventSpeed_10ul;
+					dMaxFillSampleSpeed = MinMaxConstants.nMaxFillingSampleSpeed_10ul;
+					dMaxInjectionSpeed = MinMaxConstants.nMaxInjectionSpeed_10ul;
 					break;
 				case SyringeVolume.SYR_VOL_25_UL:
-					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_25ul;
-					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_25ul;
-					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_25ul;
+					dMaxFillSolvSpeed = MinMaxConstants.nMaxFillingSolventSpeed_25ul;
+					dMaxFillSampleSpeed = MinMaxConstants.nMaxFillingSampleSpeed_25ul;
+					dMaxInjectionSpeed = MinMaxConstants.nMaxInjectionSpeed_25ul;
 					break;
 				case SyringeVolume.SYR_VOL_100_UL:
-					dMaxSpeed1 = MinMaxConstants.nMaxFillingSolventSpeed_100ul;
-					dMaxSpeed2 = MinMaxConstants.nMaxFillingSampleSpeed_100ul;
-					dMaxSpeed3 = MinMaxConstants.nMaxInjectionSpeed_100ul;
+					dMaxFillSolvSpeed = MinMaxConstants.nMaxFillingSolventSpeed_100ul;
+					dMaxFillSampleSpeed = MinMaxConstants.nMaxFillingSampleSpeed_100ul;
+					dMaxInjectionSpeed = MinMaxConstants.nMaxInjectionSpeed_100ul;
 					break;
 			}
 
@@ -287,17 +287,17 @@ namespace ALSG_IF
 		{
 			GetMaxSpeeds(nSyrVolume);
 
-			if (dMaxSpeed1 < MethodParameters[iMethod].dFillSolvSpeed)
+			if (dMaxFillSolvSpeed < MethodParameters[iMethod].dFillSolvSpeed)
 			{
 				return false;
 			}
 
-			if (dMaxSpeed2 < MethodParameters[iMethod].dFillSampleSpeed)
+			if (dMaxFillSampleSpeed < MethodParameters[iMethod].dFillSampleSpeed)
 			{
 				return false;
 			}
 
-			if (dMaxSpeed3 < MethodParameters[iMethod].dInjectionSpeed)
+			if (dMaxInjectionSpeed < MethodParameters[iMethod].dInjectionSpeed)
 			{
 				return false;
 

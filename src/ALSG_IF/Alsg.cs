@@ -17,7 +17,7 @@ namespace ALSG_IF
         private MethodParams DefMethodParameter;
         public int iMethod;
         public string mDataPath;
-        private double dMaxSpeed1, dMaxSpeed2, dMaxSpeed3;
+        private double dMaxFillSolvSpeed, dMaxFillSampleSpeed, dMaxInjectionSpeed;
         public bool bInterfaceConnected;
         public bool bDeviceConnected;
 
