@@ -78,9 +78,9 @@ namespace ALSG_Control
 
             if (ALSG_IF.CustomerInfo.IsCustomerObveza())
             {
-                string[] items = { "Obveza A0325" };
+                string[] models = { "Obveza A0325" };
                 // Model
-                this.cmbModel.Items.AddRange(items);
+                this.cmbModel.Items.AddRange(models);
                 this.cmbModel.MaxDropDownItems = 1;
                 this.cmbModel.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.cmbModel.SelectedIndex = mActiveModel;
@@ -90,45 +90,45 @@ namespace ALSG_Control
             }
             else
             {
-                string[] items = { "ALS-G GC", "ALS-G HPLC" };
+                string[] models = { "ALS-G GC", "ALS-G HPLC" };
                 // Model
-                this.cmbModel.Items.AddRange(items);
+                this.cmbModel.Items.AddRange(models);
                 this.cmbModel.MaxDropDownItems = 2;
                 this.cmbModel.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.cmbModel.SelectedIndex = mActiveModel;
             }
 
-            string[] items2 = { "1", "2", "3", "4" };
+            string[] maxInjPoints = { "1", "2", "3", "4" };
             // Max Inj. Points
-            this.cmbMaxInjPoints.Items.AddRange(items2);
+            this.cmbMaxInjPoints.Items.AddRange(maxInjPoints);
             this.cmbMaxInjPoints.MaxDropDownItems = 4;
             this.cmbMaxInjPoints.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbMaxInjPoints.SelectedIndex = 0; // 1 is default
             
             // Start Signal
-            string[] items3 = { "External Ready", "Remote" };
-            this.cmbStartSignal.Items.AddRange(items3);
+            string[] startSignals = { "External Ready", "Remote" };
+            this.cmbStartSignal.Items.AddRange(startSignals);
             this.cmbStartSignal.MaxDropDownItems = 2;
             this.cmbStartSignal.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbStartSignal.SelectedIndex = mActiveStartSignal;
             
             // ReadyContact
-            string[] items4 = { "Normally Open", "Normally Closed" };
-            this.cmbReadyContact.Items.AddRange(items4);
+            string[] readyContacts = { "Normally Open", "Normally Closed" };
+            this.cmbReadyContact.Items.AddRange(readyContacts);
             this.cmbReadyContact.MaxDropDownItems = 2;
             this.cmbReadyContact.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbReadyContact.SelectedIndex = mActiveReadyContact;
             
             // Start Out Signal:
-            string[] items5 = { "At Plunger Down", "At Start Plunger Down" };
-            this.cmbTimingStartOut.Items.AddRange(items5);
+            string[] startOutSignals = { "At Plunger Down", "At Start Plunger Down" };
+            this.cmbTimingStartOut.Items.AddRange(startOutSignals);
             this.cmbTimingStartOut.MaxDropDownItems = 2;
             this.cmbTimingStartOut.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbTimingStartOut.SelectedIndex = mActiveTimingStartOut;
 
             // Wait Position
-            string[] items6 = { "x-Axis Left", "x-Axis Right" };
-            this.cmbWaitPosition.Items.AddRange(items6);
+            string[] waitPositions = { "x-Axis Left", "x-Axis Right" };
+            this.cmbWaitPosition.Items.AddRange(waitPositions);
             this.cmbWaitPosition.MaxDropDownItems = 2;
             this.cmbWaitPosition.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbWaitPosition.SelectedIndex = mActiveWaitPosition;

@@ -107,24 +107,24 @@ namespace ALSG_Control
 
             // Comboboxes
             {
-                object[] each;
-                this.cmbWashStation.Items.AddRange(each = new object[] {
+                object[] lItems;
+                this.cmbWashStation.Items.AddRange(lItems = new object[] {
                                 "Wash Station 1",
                                 "Wash Station 2"});
-                this.cmbWashStation.MaxDropDownItems = each.Length;
+                this.cmbWashStation.MaxDropDownItems = lItems.Length;
                 this.cmbWashStation.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.cmbWashStation.SelectedIndex = mActiveWashStation;
 
 
-                this.cmbTray.Items.AddRange(each = new object[] { "Tray 1", "Tray 2", "Tray 3", "Tray 4" });
-                this.cmbTray.MaxDropDownItems = each.Length;
+                this.cmbTray.Items.AddRange(lItems = new object[] { "Tray 1", "Tray 2", "Tray 3", "Tray 4" });
+                this.cmbTray.MaxDropDownItems = lItems.Length;
                 this.cmbTray.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.cmbTray.SelectedIndex = mActiveTray;
 
 
-                this.cmbInjectionPoint.Items.AddRange(each = new object[] {
+                this.cmbInjectionPoint.Items.AddRange(lItems = new object[] {
                                 "Injection Point 1","Injection Point 2","Injection Point 3", "Injection Point 4"});
-                this.cmbInjectionPoint.MaxDropDownItems = each.Length;
+                this.cmbInjectionPoint.MaxDropDownItems = lItems.Length;
                 this.cmbInjectionPoint.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.cmbInjectionPoint.SelectedIndex = mActiveInjectionPoint;
             }
