@@ -150,7 +150,7 @@ namespace ALSG_Control
             this.btnUtilities.TabIndex = 11;
             this.btnUtilities.Text = "Utilities";
             this.btnUtilities.UseVisualStyleBackColor = false;
-            this.btnUtilities.Click += new System.EventHandler(this.btnUtilities_Click_1);
+            this.btnUtilities.Click += new System.EventHandler(this.btnUtilities_Click);
             // 
             // btnMethod
             // 

@@ -242,7 +242,7 @@ namespace ALSG_Control
             SequenceForm.Show();
         }
 
-        private void btnUtilities_Click_1(object sender, EventArgs e)
+        private void btnUtilities_Click(object sender, EventArgs e)
         {
             pictureBox2.Hide();
             ClearCurrentScreen();
