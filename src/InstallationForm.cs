@@ -1032,7 +1032,7 @@ namespace ALSG_Control
             this.Name = "InstallationForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Load += new System.EventHandler(this.InstallationFrm_Load);
+            this.Load += new System.EventHandler(this.InstallationForm_Load);
             this.grpWashStations.ResumeLayout(false);
             this.grpWashStations.PerformLayout();
             this.grpTray.ResumeLayout(false);
@@ -1056,7 +1056,7 @@ namespace ALSG_Control
             base.Dispose(disposing);
         }
 
-        private void InstallationFrm_Load(object sender, EventArgs e)
+        private void InstallationForm_Load(object sender, EventArgs e)
         {
             UpdateForm();
         }

@@ -302,7 +302,7 @@ namespace ALSG_Control
             this.Name = "MDIParent";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ALG-G Control";
-            this.Load += new System.EventHandler(this.MDIParent1_Load);
+            this.Load += new System.EventHandler(this.MDIParent_Load);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

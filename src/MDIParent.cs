@@ -44,8 +44,8 @@ namespace ALSG_Control
             clsAlsg = new ALSG_IF.Alsg();
             clsError = new ErrorForm();
             clsError.Hide();
-            FormClosing += new FormClosingEventHandler(MDIParent1_FormClosing);
-            Invalidated += new InvalidateEventHandler(MDIParent1_Invalidated);
+            FormClosing += new FormClosingEventHandler(MDIParent_FormClosing);
+            Invalidated += new InvalidateEventHandler(MDIParent_Invalidated);
             UpdateStatusTexts();
             lDllVersion = clsAlsg.GetDllVersion();
             dVersion = clsAlsg.GetHardwareVersion();
@@ -140,17 +140,17 @@ namespace ALSG_Control
         #region Events
 
         //on form close with "X"
-        private void MDIParent1_FormClosing(Object sender, FormClosingEventArgs e)
+        private void MDIParent_FormClosing(Object sender, FormClosingEventArgs e)
         {
             ExitApplication();
         }
 
-        private void MDIParent1_Invalidated(Object sender, InvalidateEventArgs e)
+        private void MDIParent_Invalidated(Object sender, InvalidateEventArgs e)
         {
             UpdateStatusTexts();
         }
 
-        private void MDIParent1_Load(Object sender, EventArgs e)
+        private void MDIParent_Load(Object sender, EventArgs e)
         {
             UpdateStatusTexts();
         }
